@@ -1,0 +1,20 @@
+#region
+
+
+#endregion
+
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Screen placement for a banner, passed to CreateBannerView.
+    /// </summary>
+    public enum AdPosition
+    {
+        Top,
+        Bottom,
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight
+    }
+}
