@@ -10,6 +10,7 @@ public class followFire : MonoBehaviour {
 	bool checkReload;
 	void Start () {
 		checkReload = true;
+		startInvoke();
 	}
 	
 	void Update () {
@@ -28,8 +29,8 @@ public class followFire : MonoBehaviour {
 		GameObject bulletTemp = Instantiate(bullet, bulletpos.transform.position, bulletpos.transform.rotation) as GameObject;
 		bulletTemp.rigidbody.AddForce(bulletTemp.transform.forward * 1000);
 		enemybullet++;
-		// At 0.5 s per shot, 25 shots take 12.5 s. Firing stops here and restarts only through
-		// startInvoke.
+		// At 0.5 s per shot, 25 shots take 12.5 s. Firing stops here for the reload and starts
+		// again when it ends.
 		if(enemybullet == 25)
 		{
 			StartCoroutine("EnemyGunReload");
@@ -51,5 +52,6 @@ public class followFire : MonoBehaviour {
 			yield return new WaitForSeconds (5.0f);
 			animation.Play("Soldier Mask 03");
 			checkReload = true;
+			startInvoke();
 		}
 }

@@ -11,6 +11,7 @@ public class splash : MonoBehaviour
 
 	void Awake()
 	{
+		DisplayAds1();
 
 
 		GameObject go = GameObject.Find("slide");
