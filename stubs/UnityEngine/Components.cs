@@ -3,6 +3,7 @@
 // are spheres.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -71,14 +72,28 @@ namespace UnityEngine
 			return t <= 1 ? t : -1;
 		}
 
-		/// <summary>Moves every body by its velocity; a body whose path reaches another collider
-		/// first touches it, and OnCollisionEnter runs once on both objects' scripts.</summary>
+		static Transform Root(Transform t)
+		{
+			while (t.parent != null)
+				t = t.parent;
+			return t;
+		}
+
+		static Tuple<Collider, Collider> Pair(Collider a, Collider b)
+		{
+			return a.GetHashCode() < b.GetHashCode() ? Tuple.Create(a, b) : Tuple.Create(b, a);
+		}
+
+		/// <summary>Moves every body by its velocity. Where a body's path in the frame comes within
+		/// reach of a collider of another object that it was not touching yet, the first of them is
+		/// touched, and OnCollisionEnter runs once on the scripts of both objects.</summary>
 		internal static void Step(float dt)
 		{
 			List<Collider> colliders = Colliders();
+			Vector3[] centres = colliders.Select(c => c.transform.position).ToArray();
+			Transform[] roots = colliders.Select(c => Root(c.transform)).ToArray();
 			HashSet<Tuple<Collider, Collider>> now = new HashSet<Tuple<Collider, Collider>>();
-			List<KeyValuePair<Collider, Collider>> enter = new List<KeyValuePair<Collider, Collider>>();
-			Dictionary<Collider, Vector3> points = new Dictionary<Collider, Vector3>();
+			List<Collision[]> enter = new List<Collision[]>();
 			foreach (GameObject go in Engine.Live())
 			{
 				Rigidbody body = go.GetComponent<Rigidbody>();
@@ -91,34 +106,33 @@ namespace UnityEngine
 				Collider mine = go.GetComponent<Collider>();
 				if (mine == null || !mine.enabled)
 					continue;
+				Transform root = Root(go.transform);
 				Collider first = null;
 				float best = 2;
-				foreach (Collider other in colliders)
+				for (int i = 0; i < colliders.Count; i++)
 				{
-					float t = other.gameObject == go ? -1 : Reach(from, to, other.transform.position, mine.radius + other.radius);
-					if (t >= 0 && t < best)
+					float t = roots[i] == root ? -1 : Reach(from, to, centres[i], mine.radius + colliders[i].radius);
+					if (t >= 0 && touching.Contains(Pair(mine, colliders[i])))
+						now.Add(Pair(mine, colliders[i]));
+					else if (t >= 0 && t < best)
 					{
 						best = t;
-						first = other;
+						first = colliders[i];
 					}
 				}
-				if (first == null)
-					continue;
-				Tuple<Collider, Collider> pair = mine.GetHashCode() < first.GetHashCode() ? Tuple.Create(mine, first) : Tuple.Create(first, mine);
-				if (now.Add(pair) && !touching.Contains(pair))
+				if (first != null && now.Add(Pair(mine, first)))
 				{
-					enter.Add(new KeyValuePair<Collider, Collider>(mine, first));
-					points[mine] = from + (to - from) * best;
+					ContactPoint[] contact = { new ContactPoint { point = from + (to - from) * best } };
+					enter.Add(new[] { new Collision { collider = first, contacts = contact }, new Collision { collider = mine, contacts = contact } });
 				}
 			}
 			touching = now;
-			foreach (KeyValuePair<Collider, Collider> e in enter)
+			foreach (Collision[] e in enter)
 			{
-				ContactPoint[] contact = { new ContactPoint { point = points[e.Key] } };
-				foreach (Component c in e.Key.gameObject.components.ToArray())
-					Engine.Send(c, "OnCollisionEnter", new Collision { collider = e.Value, contacts = contact });
-				foreach (Component c in e.Value.gameObject.components.ToArray())
-					Engine.Send(c, "OnCollisionEnter", new Collision { collider = e.Key, contacts = contact });
+				foreach (Component c in e[1].gameObject.components.ToArray())
+					Engine.Send(c, "OnCollisionEnter", e[0]);
+				foreach (Component c in e[0].gameObject.components.ToArray())
+					Engine.Send(c, "OnCollisionEnter", e[1]);
 			}
 		}
 

@@ -29,6 +29,23 @@ namespace UnityEngine
 			public bool cancelled;
 		}
 
+		/// <summary>Unloads everything, kept objects too, and sets time back to 0, as a new run of the program.</summary>
+		public static void Reset()
+		{
+			foreach (GameObject go in Live())
+				if (go.transform.parent == null)
+					DestroyNow(go);
+			routines.Clear();
+			invocations.Clear();
+			doomed.Clear();
+			pendingScene = null;
+			quit = false;
+			Time.time = 0;
+			Time.timeScale = 1;
+			Time.frameCount = 0;
+			AudioListener.pause = false;
+		}
+
 		/// <summary>Every live object of the scene and those kept across loads, in creation order.</summary>
 		public static List<GameObject> Live() { return objects.Where(go => !go.destroyed).ToList(); }
 

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -82,6 +83,7 @@ namespace UnityEngine
 					return c;
 			return null;
 		}
+		public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
