@@ -222,7 +222,7 @@ public static class Host
 		go.tag = tag;
 		go.AddComponent<Rigidbody>();
 		go.AddComponent<Collider>().radius = 0.1f;
-		GameObject[] fx = new[] { "dust", "metal", "wood", "stone", "blood" }.Select(n => Engine.Asset(Obj(n + " effect"))).ToArray();
+		GameObject[] fx = new[] { "dust", "metal", "wood", "spark", "blood" }.Select(n => Engine.Asset(Obj(n + " effect"))).ToArray();
 		foreach (string field in new[] { "bloodeffect1", "bloodeffect2", "bloodeffect3", "bloodeffect4", "bloodeffect5" })
 			effect.GetType().GetField(field).SetValue(effect, fx[field[11] - '1']);
 		return Engine.Asset(go);

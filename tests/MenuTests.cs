@@ -1,0 +1,130 @@
+using System.IO;
+using System.Linq;
+using GoogleMobileAds.Common;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class MenuTests
+{
+	static bool Is(Vector2 a, float x, float y) { return a == new Vector2(x, y); }
+
+	[Fact]
+	public void MenuOpensWithSlidersFromPrefsAndTheBottomBanner()
+	{
+		Play.Start("music 1");
+		Assert.True(Is(Play.Get<RectTransform>("slide").pivot, -1, 0));
+		Assert.True(Is(Play.Get<RectTransform>("slide1").pivot, -0.1f, 1.9f));
+		Assert.Equal(new[] { "bottom banner" }, AdClient.Showing);
+	}
+
+	[Fact]
+	public void MusicAndSoundButtonsFlipTheirSliderSaveAndStopOrPlayTheMusic()
+	{
+		Play.Start("", "click splash.music");
+		AudioSource track = Play.Get<AudioSource>("sound");
+		Assert.True(Is(Play.Get<RectTransform>("slide").pivot, -1, 0));
+		Assert.Contains("music 1", Play.SavedPrefs);
+		Assert.False(track.isPlaying);
+		Play.Run("click splash.music");
+		Assert.Contains("music 0", Play.SavedPrefs);
+		Assert.True(track.isPlaying);
+		Play.Run("click splash.sound");
+		Assert.True(Is(Play.Get<RectTransform>("slide1").pivot, -1, 1.9f));
+		Assert.Contains("sound 1", Play.SavedPrefs);
+		Assert.False(track.isPlaying);
+	}
+
+	[Fact]
+	public void SettingShowsAndHidesTheSettingsCanvas()
+	{
+		Play.Start("", "click splash.setting");
+		Assert.NotNull(Play.Find("Settings"));
+		Play.Run("click splash.setting");
+		Assert.Null(Play.Find("Settings"));
+	}
+
+	[Fact]
+	public void PlayOpensMapsExitQuitsAndRateAndPrivacyOpenTheirUrls()
+	{
+		Play.Start("", "click splash.setting", "click splash.rateUs", "click splash.PrivacyPolicyClick");
+		Assert.Contains("[url] https://play.google.com/store/apps/details?id=YOUR_APP_ID", Play.Log);
+		Assert.Contains("[url] http://studio.example/1/Privacy_policy.php", Play.Log);
+		Play.Run("click splash.setting", "click splash.Play");
+		Assert.Equal("mapselect", SceneManager.GetActiveScene().name);
+		Play.Run("click mapselect.bt_back");
+		Assert.False(Play.Run("click splash.exitbt"));
+		Assert.Contains("[quit]", Play.Log);
+	}
+
+	[Fact]
+	public void OneMusicTrackPlaysAcrossScenesAndFollowsThePrefs()
+	{
+		Play.Start("", "click splash.Play", "click mapselect.bt_back");
+		GameObject[] tracks = Play.All("sound");
+		Assert.Single(tracks);
+		Assert.True(tracks[0].GetComponent<AudioSource>().isPlaying);
+		PlayerPrefs.SetInt("sound", 1);
+		Play.Run("wait 0.02");
+		Assert.Equal(0, tracks[0].GetComponent<AudioSource>().volume);
+	}
+
+	[Fact]
+	public void MapSelectSavesTheMapAndOpensLevelSelect()
+	{
+		Play.Start("", "click splash.Play");
+		Assert.Equal(new[] { "bottom banner" }, AdClient.Showing);
+		Play.Run("click mapselect.map3");
+		Assert.Equal(3, PlayerPrefs.GetInt("map"));
+		Assert.Equal("levelselect", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void LevelSelectOpensTheMapsLevelsAndSavesTheChosenOne()
+	{
+		Play.Start("map 1; levelcomplitedmap1 3", "click splash.Play", "click mapselect.map1");
+		level screen = Object.FindObjectOfType<level>();
+		Assert.Equal(new[] { true, true, true, false }, screen.level_bt.Take(4).Select(b => b.interactable));
+		Assert.Equal(new[] { false, false, false, true }, screen.lock_level.Take(4).Select(l => l.enabled));
+		Play.Run("click level.level4");
+		Assert.Contains("refused: level.level4: the button is not interactable", Play.Log);
+		Play.Run("back");
+		Assert.Equal("mapselect", SceneManager.GetActiveScene().name);
+		Play.Run("click mapselect.map1", "click level.Back_bt");
+		Assert.Equal("mapselect", SceneManager.GetActiveScene().name);
+		Play.Run("click mapselect.map1", "click level.level3");
+		Assert.Equal(3, PlayerPrefs.GetInt("level"));
+		Assert.Equal("choosegun", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void WeaponScreenChoosesScrollsAndGoesOn()
+	{
+		Play.Start("map 1; choosegun 4", "click splash.Play", "click mapselect.map1", "click level.level1");
+		Assert.Equal(1, PlayerPrefs.GetInt("choosegun"));
+		Assert.Empty(AdClient.Showing);
+		Play.Run("click choosegun.up", "click choosegun.spas12");
+		Assert.Contains("refused: choosegun.up: the button is disabled", Play.Log);
+		Assert.Equal(3, PlayerPrefs.GetInt("choosegun"));
+		Assert.Equal(new[] { false, false, true, false, false }, Enumerable.Range(1, 5).Select(i => Play.Get<RawImage>("chosen" + i).enabled));
+		Play.Run("click choosegun.down");
+		Assert.Equal("gun1", Play.Get<Animation>("choosegun.deserteagle").playing);
+		// The scroll clips are blank: the pivot is set where the clip would leave it.
+		Play.Get<RectTransform>("choosegun.barret50").pivot = new Vector2(2.26f, 1.9f);
+		Play.Run("wait 0.02", "click choosegun.up");
+		Assert.Equal("gun5-3", Play.Get<Animation>("choosegun.barret50").playing);
+		Play.Run("click choosegun.back_bt");
+		Assert.Equal("levelselect", SceneManager.GetActiveScene().name);
+		Play.Run("click level.level1", "click choosegun.scar11");
+		Assert.Equal("_Main", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void LoadingShowsTheTopBannerAndOpensTheMission()
+	{
+		Play.Start("map 1", "click splash.Play", "click mapselect.map1", "click level.level1", "click choosegun.scar11");
+		string log = Play.Log.Substring(Play.Log.IndexOf("[scene] Loading"));
+		Assert.StartsWith("[scene] Loading\n[ad] top banner shown\n[scene] _Main", log.Replace("\r", ""));
+	}
+}
