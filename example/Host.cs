@@ -37,10 +37,10 @@ public static class Host
 
 	/// <summary>One frame; where it loaded a scene, the next runs too, so that the new scene's
 	/// scripts have started before the next command, as in Unity.</summary>
-	static void Step()
+	static void Step(Action events = null)
 	{
 		string scene = SceneManager.GetActiveScene().name;
-		Engine.Frame(FrameTime);
+		Engine.Frame(FrameTime, events);
 		if (SceneManager.GetActiveScene().name != scene)
 			Step();
 	}
@@ -96,7 +96,7 @@ public static class Host
 		return float.Parse(s, CultureInfo.InvariantCulture);
 	}
 
-	/// <summary>A tap on a button, refused where Unity would refuse it; the frame then runs.</summary>
+	/// <summary>A tap on a button, refused where Unity would refuse it, given in the next frame.</summary>
 	static void Tap(string name, Action<Button> act)
 	{
 		GameObject go = GameObject.Find(name);
@@ -112,8 +112,7 @@ public static class Host
 			Console.WriteLine("refused: " + name + ": " + refused);
 			return;
 		}
-		act(button);
-		Step();
+		Step(() => act(button));
 	}
 
 	static void Call(string handler)
@@ -402,7 +401,7 @@ public static class Host
 	}
 
 	/// <summary>The scene, time, prefs and ads, then what each active object shows, where each
-	/// enemy is from the aim, and what OnGUI drew.</summary>
+	/// enemy's head is from the aim, and what OnGUI drew.</summary>
 	static void Show(string prefix)
 	{
 		Console.WriteLine("scene " + SceneManager.GetActiveScene().name + ", timeScale " + Time.timeScale + ", ads on show: " + string.Join(", ", AdClient.Showing));
@@ -410,12 +409,12 @@ public static class Host
 		foreach (GameObject go in Engine.Live())
 			if (go.activeInHierarchy && go.name.StartsWith(prefix))
 				Console.WriteLine(go.name + ":" + string.Concat(go.GetComponents<Component>().Select(Describe)));
-		GameObject aim = GameObject.Find("Spwan");
+		GameObject aim = GameObject.Find("Main Camera");
 		foreach (GameObject go in Engine.Live())
-			if (aim && go.activeInHierarchy && go.GetComponent<enemydeath>() != null)
+			if (aim && go.activeInHierarchy && go.GetComponent<headshot>() != null && go.GetComponent<Collider>().enabled)
 			{
 				Vector3 d = Quaternion.Inverse(aim.transform.rotation) * (go.transform.position - aim.transform.position);
-				string line = string.Format(CultureInfo.InvariantCulture, "enemy {0}: distance {1:0.0}, {2:0.0} deg right, {3:0.0} deg up", go.transform.parent.name,
+				string line = string.Format(CultureInfo.InvariantCulture, "enemy {0}: head at {1:0.0}, {2:0.0} deg right, {3:0.0} deg up", go.transform.parent.name,
 					d.magnitude, Math.Atan2(d.x, d.z) * Mathf.Rad2Deg, Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg);
 				if (line.StartsWith(prefix) || go.transform.parent.name.StartsWith(prefix))
 					Console.WriteLine(line);

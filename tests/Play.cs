@@ -56,13 +56,15 @@ static class Play
 	public static GameObject[] All(string prefix) { return Engine.Live().Where(g => g.activeInHierarchy && g.name.StartsWith(prefix)).ToArray(); }
 	public static float Health { get { return Get<UnityEngine.UI.Image>("Healthbar").fillAmount; } }
 
-	/// <summary>Clears the enemies, as if they had never come, so that nothing else acts.</summary>
+	/// <summary>Clears the enemies and their shots, as if they had never come, so that nothing
+	/// else acts.</summary>
 	public static void NoEnemies()
 	{
-		foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy"))
+		foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("Enemy").Concat(All("Patrols")))
 			UnityEngine.Object.Destroy(enemy);
-		foreach (GameObject spawner in All("Patrols"))
-			UnityEngine.Object.Destroy(spawner);
+		Run("wait 0.02");
+		foreach (GameObject shot in GameObject.FindGameObjectsWithTag("enemybull"))
+			UnityEngine.Object.Destroy(shot);
 		Run("wait 0.02");
 	}
 
@@ -71,7 +73,8 @@ static class Play
 	{
 		for (int i = 0; i < 8; i++)
 		{
-			Transform aim = Find("Spwan").transform;
+			// Spwan, where the shots start, is on the line of sight from the camera.
+			Transform aim = Find("Main Camera").transform;
 			Vector3 d = Quaternion.Inverse(aim.rotation) * (target.transform.position - aim.position);
 			double right = Math.Atan2(d.x, d.z) * Mathf.Rad2Deg, up = Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg;
 			if (Math.Abs(right) < 0.5 && Math.Abs(up) < 0.5)
@@ -82,16 +85,16 @@ static class Play
 		}
 	}
 
-	/// <summary>The enemies' bodies that can still be hit, nearest first.</summary>
-	public static GameObject[] Bodies()
+	/// <summary>The heads of the enemies still standing, nearest first.</summary>
+	public static GameObject[] Heads()
 	{
 		Vector3 me = Find("Player").transform.position;
-		return Engine.Live().Where(g => g.activeInHierarchy && g.GetComponent<enemydeath>() != null && g.GetComponent<Collider>().enabled)
+		return Engine.Live().Where(g => g.activeInHierarchy && g.GetComponent<headshot>() != null && g.GetComponent<Collider>().enabled)
 			.OrderBy(g => Vector3.Distance(g.transform.position, me)).ToArray();
 	}
 
-	/// <summary>Aims at the nearest enemies and fires, taking the health offer once, until the
-	/// level is complete.</summary>
+	/// <summary>Aims at the nearest enemy's head and fires, taking the health offer once, until
+	/// the level is complete.</summary>
 	public static void ClearLevel()
 	{
 		while (!Find("Complete") && Time.time < 600)
@@ -99,7 +102,7 @@ static class Play
 			if (Find("HealthOffer"))
 				Run("click Board.givehealthclick");
 			Assert.Null(Find("Failed"));
-			Aim(Bodies()[0]);
+			Aim(Heads()[0]);
 			Run("click RunBullet.runBullet", "wait 1");
 		}
 	}

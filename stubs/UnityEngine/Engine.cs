@@ -268,8 +268,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>One frame of the player loop: Start, FixedUpdate and physics while time runs,
-		/// Update, Invoke, coroutines, OnGUI, then the frame's destroys and scene load.</summary>
-		public static void Frame(float seconds)
+		/// the host's input events, Update, Invoke, coroutines, OnGUI, then the frame's destroys and
+		/// scene load.</summary>
+		public static void Frame(float seconds, Action events = null)
 		{
 			Time.frameCount++;
 			Time.deltaTime = seconds * Time.timeScale;
@@ -287,6 +288,8 @@ namespace UnityEngine
 						Send(c, "FixedUpdate");
 				Physics.Step(Time.deltaTime);
 			}
+			if (events != null)
+				events();
 			foreach (Component c in Components())
 				if (c is Behaviour && ((Behaviour)c).isActiveAndEnabled && (c.started || !(c is MonoBehaviour)))
 				{
