@@ -345,7 +345,7 @@ public static class Host
 
 		GameObject wall = Obj("Wall", null, 20, 2, 1.2f);
 		wall.tag = "Obstacles";
-		wall.AddComponent<Collider>().radius = 3;
+		wall.AddComponent<Collider>().radius = 8;
 
 		// The prefabs that spawnEnemy loads, and the patrols that fixspawn adds.
 		GameObject t1 = Soldier("Terrorist_1");
@@ -354,7 +354,9 @@ public static class Host
 		shooter.gunTip = Obj("gunTip", t1, 0, 0, 1).transform;
 		shooter.bang = new AudioClip("bang");
 		shooter.muzzleflas = shooter.gunTip.gameObject.AddComponent<Renderer>();
+		shooter.muzzleflas.enabled = false;
 		shooter.muzzlelight = shooter.gunTip.gameObject.AddComponent<Light>();
+		shooter.muzzlelight.enabled = false;
 		Resources.Register("Terrorist_1", t1);
 
 		GameObject t2 = Soldier("Terrorist_2");
@@ -379,7 +381,7 @@ public static class Host
 		plan.AddComponent<Rigidbody>();
 		plan.AddComponent<Collider>();
 		EnemyGunScript gun = Obj("gun", plan, 0, 0, 1.5f).AddComponent<EnemyGunScript>();
-		gun.bullet = enemyBullet.gameObject;
+		gun.bullet = Engine.Asset(Obj("gun shot"));
 		gun.bulletSpawn = Obj("tip", gun.gameObject, 0, 0, 1).transform;
 		gun.recoilChild = Obj("recoil", gun.gameObject).transform;
 		gun.enemyBodyTransform = plan.transform;

@@ -93,14 +93,14 @@ static class Play
 			.OrderBy(g => Vector3.Distance(g.transform.position, me)).ToArray();
 	}
 
-	/// <summary>Aims at the nearest enemy's head and fires, taking the health offer once, until
-	/// the level is complete.</summary>
+	/// <summary>Aims at the nearest enemy's head and fires, taking the health offer's video once,
+	/// until the level is complete.</summary>
 	public static void ClearLevel()
 	{
 		while (!Find("Complete") && Time.time < 600)
 		{
 			if (Find("HealthOffer"))
-				Run("click Board.givehealthclick");
+				Run("click Board.showvideo1");
 			Assert.Null(Find("Failed"));
 			Aim(Heads()[0]);
 			Run("click RunBullet.runBullet", "wait 1");
