@@ -6,14 +6,11 @@ public class EnemyTests
 {
 	static Transform me;
 
-	/// <summary>A mission with no enemies but the one the test places, where the player can see it.</summary>
 	static GameObject Place(string prefab, float right, float ahead, float height = -2.47f)
 	{
-		Play.Mission("map 1; level 2; choosegun 1");
-		GameObject source = (GameObject)Resources.Load(prefab) ?? Play.Get<fixspawn>("Patrols").Enemies.First(e => e.name == prefab);
-		Play.NoEnemies();
+		GameObject enemy = Play.Place("map 1; level 2; choosegun 1", prefab, right, ahead, height);
 		me = Play.Find("Player").transform;
-		return (GameObject)Object.Instantiate(source, me.position + new Vector3(right, height, ahead), Quaternion.LookRotation(new Vector3(-right, 0, -ahead)));
+		return enemy;
 	}
 
 	static int Shots() { return GameObject.FindGameObjectsWithTag("enemybull").Length + Play.All("gun shot").Length; }

@@ -22,7 +22,7 @@ static class Play
 	/// <summary>Starts the program at the menu with a saved game ("key value; key value").</summary>
 	public static void Start(string saved = "", params string[] commands)
 	{
-		prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
+		prefs = Path.Combine(Path.GetTempPath(), "game-test-prefs.txt");
 		File.WriteAllLines(prefs, saved.Split(';', StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim()));
 		Restart();
 		Run(commands);
@@ -66,6 +66,16 @@ static class Play
 		foreach (GameObject shot in GameObject.FindGameObjectsWithTag("enemybull"))
 			UnityEngine.Object.Destroy(shot);
 		Run("wait 0.02");
+	}
+
+	/// <summary>A mission with no enemies but one the test places, where the player can see it.</summary>
+	public static GameObject Place(string saved, string prefab, float right, float ahead, float height = -2.47f)
+	{
+		Mission(saved);
+		GameObject source = (GameObject)Resources.Load(prefab) ?? Get<fixspawn>("Patrols").Enemies.First(e => e.name == prefab);
+		NoEnemies();
+		Vector3 me = Find("Player").transform.position;
+		return (GameObject)UnityEngine.Object.Instantiate(source, me + new Vector3(right, height, ahead), Quaternion.LookRotation(new Vector3(-right, 0, -ahead)));
 	}
 
 	/// <summary>Swipes until the aim points at the target, as a user reading "show" would.</summary>
