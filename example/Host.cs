@@ -243,9 +243,9 @@ public static class Host
 		death.run = clips;
 		death.head = head;
 		death.bang = new AudioClip("bang");
-		death.healthbar = Add<Image>("enemy healthbar", body);
-		death.enemy = Add<Image>("enemy icon", body, false);
-		death.healthbar1 = Add<Image>("enemy healthbar frame", body, false);
+		death.healthbar = Add<Image>("health", body);
+		death.enemy = Add<Image>("hit mark", body, false);
+		death.healthbar1 = Add<Image>("health frame", body, false);
 		headshot shot = head.AddComponent<headshot>();
 		shot.run = clips;
 		shot.bang = death.bang;

@@ -115,7 +115,7 @@ public class RuleTests
 			Play.Aim(body);
 			Play.Run("click RunBullet.runBullet", "wait 0.75");
 			Assert.Equal(hit == 4 ? 1 : 0, Board.killenem);
-			Assert.Equal(1 - hit * 0.25f, Play.Get<Image>("enemy healthbar").fillAmount, 3);
+			Assert.Equal(1 - hit * 0.25f, Play.Get<Image>("health").fillAmount, 3);
 		}
 		Assert.Equal(1, enemydeath.killed);
 		Assert.Equal("Soldier_deth", enemy.GetComponent<Animation>().playing);
