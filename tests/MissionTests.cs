@@ -123,15 +123,21 @@ public class MissionTests
 		Assert.Equal(1, Play.Health);
 		Play.Run("click Board.pause", "click Board.home");
 		Assert.Equal("Splash", SceneManager.GetActiveScene().name);
-		foreach (string leave in new[] { "Board.restart", "playerhealth.Restart", "playerhealth.Menu", "playerhealth.rateUs" })
+		foreach ((string leave, string scene) in new[] { ("Board.restart", "_Main"), ("playerhealth.Restart", "_Main"), ("playerhealth.Menu", "Splash"), ("Board.menu", "Splash") })
 		{
 			Play.Mission("map 1; level 1; choosegun 1");
 			PlayerPrefs.SetInt("healthplus", 1);
 			Play.Get<Image>("Healthbar").fillAmount = 0;
+			Board.killenem = 6;
 			Play.Run("wait 0.02", "click " + leave);
+			Assert.Equal(scene, SceneManager.GetActiveScene().name);
+			Assert.Equal(3, Regex.Matches(Play.Log, "scene]").Count);
 		}
-		Assert.Equal("_Main", SceneManager.GetActiveScene().name);
-		Assert.Contains("[url] https://play.google.com/store/apps/details?id=com.seltarex.modernstrikecountersniper", Play.Log);
+		Play.Mission("map 1; level 1; choosegun 1");
+		PlayerPrefs.SetInt("healthplus", 1);
+		Play.Get<Image>("Healthbar").fillAmount = 0;
+		Play.Run("wait 0.02", "click playerhealth.rateUs");
+		Assert.Contains("[url] https://play.google.com/store/apps/details?id=", Play.Log);
 		Play.Run("back");
 		Assert.Equal("levelselect", SceneManager.GetActiveScene().name);
 	}
