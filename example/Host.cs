@@ -72,7 +72,7 @@ public static class Host
 			case "swipe":
 				Vector2 middle = new Vector2(Screen.width / 2f, Screen.height / 2f);
 				Event.current.mousePosition = middle;
-				Input.Set(new[] { new Touch { phase = TouchPhase.Moved, position = middle, deltaPosition = new Vector2(Number(w[1]), Number(w[2])) } });
+				Input.Set(new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(Number(w[1]), Number(w[2])) } });
 				Step();
 				break;
 			case "back":

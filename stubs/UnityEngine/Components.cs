@@ -10,10 +10,9 @@ namespace UnityEngine
 	public sealed class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 		[NonSerialized] internal Vector3? lastPosition;
-		/// <summary>A force applied over one 0.02 s physics step.</summary>
-		public void AddForce(Vector3 force) { velocity += force * (0.02f / mass); }
+		/// <summary>A force applied over one 0.02 s physics step to a body of mass 1.</summary>
+		public void AddForce(Vector3 force) { velocity += force * 0.02f; }
 	}
 
 	public class Collider : Component
@@ -38,7 +37,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
 	}
 
@@ -148,7 +146,7 @@ namespace UnityEngine
 					continue;
 				float t = -b - (float)Math.Sqrt(b * b - q);
 				if (t <= maxDistance && t < hitInfo.distance)
-					hitInfo = new RaycastHit { collider = c, point = origin + dir * t, distance = t };
+					hitInfo = new RaycastHit { collider = c, distance = t };
 			}
 			return hitInfo.collider != null;
 		}

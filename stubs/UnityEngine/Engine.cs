@@ -238,7 +238,6 @@ namespace UnityEngine
 
 		static void Advance(Coroutine co)
 		{
-			co.waitingFor = null;
 			co.until = 0;
 			co.afterFrame = Time.frameCount;
 			if (!co.routine.MoveNext())
@@ -246,13 +245,8 @@ namespace UnityEngine
 				co.done = true;
 				return;
 			}
-			object y = co.routine.Current;
-			if (y is WaitForSeconds)
-				co.until = Time.time + ((WaitForSeconds)y).seconds;
-			else if (y is IEnumerator)
-				co.waitingFor = StartCoroutine(co.owner, (IEnumerator)y);
-			else if (y is Coroutine)
-				co.waitingFor = (Coroutine)y;
+			if (co.routine.Current is WaitForSeconds)
+				co.until = Time.time + ((WaitForSeconds)co.routine.Current).seconds;
 		}
 
 		internal static void Schedule(MonoBehaviour owner, string method, float time, float repeat)
@@ -304,10 +298,7 @@ namespace UnityEngine
 					i.cancelled = true;
 				else if (!i.cancelled && Time.time >= i.at)
 				{
-					if (i.repeat < 0)
-						i.cancelled = true;
-					else
-						i.at += i.repeat;
+					i.at += i.repeat;
 					Send(i.owner, i.method);
 				}
 			invocations.RemoveAll(i => i.cancelled);
@@ -317,7 +308,7 @@ namespace UnityEngine
 					continue;
 				if (!co.owner || !co.owner.gameObject.activeInHierarchy)
 					co.done = true;
-				else if (co.afterFrame < Time.frameCount && (co.waitingFor == null || co.waitingFor.done) && Time.time >= co.until)
+				else if (co.afterFrame < Time.frameCount && Time.time >= co.until)
 				{
 					try
 					{
@@ -381,12 +372,11 @@ namespace UnityEngine
 
 	public enum KeyCode { None, Escape }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Moved, Stationary }
 
 	public struct Touch
 	{
-		public int fingerId;
-		public Vector2 position, deltaPosition;
+		public Vector2 deltaPosition;
 		public TouchPhase phase;
 	}
 

@@ -44,7 +44,6 @@ namespace UnityEngine
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -54,7 +53,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeSelf { get { return activeSelfValue; } }
 		public bool activeInHierarchy { get { return activeSelfValue && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 		public void SetActive(bool value)
@@ -121,7 +119,6 @@ namespace UnityEngine
 		public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-		public bool CompareTag(string t) { return gameObject.tag == t; }
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
@@ -140,7 +137,6 @@ namespace UnityEngine
 		{
 			return StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName).Invoke(this, null));
 		}
-		public void Invoke(string methodName, float time) { Engine.Schedule(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
 		public void CancelInvoke(string methodName) { Engine.Cancel(this, methodName); }
 	}
@@ -168,7 +164,6 @@ namespace UnityEngine
 				rotation = r;
 			}
 		}
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 
 		public Vector3 position
@@ -183,7 +178,6 @@ namespace UnityEngine
 		}
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public void Rotate(Vector3 eulers) { Rotate(eulers.x, eulers.y, eulers.z); }
 		public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(x, y, z); }
@@ -203,7 +197,6 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal float until;
 		internal int afterFrame;
-		internal Coroutine waitingFor;
 		internal bool done;
 	}
 
@@ -215,12 +208,8 @@ namespace UnityEngine
 
 	public sealed class AsyncOperation
 	{
-		public bool isDone { get { return true; } }
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class HideInInspector : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
 }

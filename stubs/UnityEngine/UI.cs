@@ -34,7 +34,6 @@ namespace UnityEngine.UI
 
 	public sealed class RawImage : Graphic
 	{
-		public Texture texture;
 	}
 
 	public sealed class Text : Graphic
