@@ -214,14 +214,15 @@ public static class Host
 		screen.unlockgun = Add<Text>("unlockgun", screen.gameObject);
 	}
 
-	static GameObject Bullet(string name, string tag, Component effect)
+	/// <summary>A bullet with its effect script, bloodeffect or bulleffect2, whose fields
+	/// bloodeffect1..5 take the effects.</summary>
+	static GameObject Bullet(string name, string tag, Component effect, GameObject[] fx)
 	{
 		GameObject go = effect.gameObject;
 		go.name = name;
 		go.tag = tag;
 		go.AddComponent<Rigidbody>();
 		go.AddComponent<Collider>().radius = 0.1f;
-		GameObject[] fx = new[] { "dust", "metal", "wood", "spark", "blood" }.Select(n => Engine.Asset(Obj(n + " effect"))).ToArray();
 		foreach (string field in new[] { "bloodeffect1", "bloodeffect2", "bloodeffect3", "bloodeffect4", "bloodeffect5" })
 			effect.GetType().GetField(field).SetValue(effect, fx[field[11] - '1']);
 		return Engine.Asset(go);
@@ -266,8 +267,9 @@ public static class Host
 		guns[4].transform.localPosition = new Vector3(1.35f, 0.6f, 0.37f);
 		GameObject spwan = Obj("Spwan", view, 0, 0, 1);
 		RunBullet rb = spwan.AddComponent<RunBullet>();
-		rb.projectile = Bullet("PlayerBullet", "playerbullet", Obj("bullet").AddComponent<bulleffect2>()).GetComponent<Rigidbody>();
-		Rigidbody enemyBullet = Bullet("EnemyBullet", "enemybull", Obj("bullet").AddComponent<bloodeffect>()).GetComponent<Rigidbody>();
+		GameObject[] fx = new[] { "dust", "metal", "wood", "spark", "blood" }.Select(n => Engine.Asset(Obj(n + " effect"))).ToArray();
+		rb.projectile = Bullet("PlayerBullet", "playerbullet", Obj("bullet").AddComponent<bulleffect2>(), fx).GetComponent<Rigidbody>();
+		Rigidbody enemyBullet = Bullet("EnemyBullet", "enemybull", Obj("bullet").AddComponent<bloodeffect>(), fx).GetComponent<Rigidbody>();
 		rb.aTexture = new Texture("pistol crosshair");
 		rb.aTexture1 = new Texture("barret crosshair");
 		rb.aTexture2 = new Texture("shotgun crosshair");
@@ -291,7 +293,7 @@ public static class Host
 		Button pausebt = Btn("Board.pause", hud), firebt = Btn("RunBullet.runBullet", hud, check.check);
 		pointer["RunBullet.runBullet"] = new UnityAction[] { rb.Onpointerdown, rb.Onpointerup };
 		Button swap = Btn("SwapWeapon.SwapGun", hud), zoombtn = Btn("BTzoom.zoom", hud);
-		Add<Image>("Healthbar", hud);
+		Image healthbar = Add<Image>("Healthbar", hud);
 		Add<RawImage>("Damage", hud, false);
 		RawImage scope = Add<RawImage>("Scope", hud, false);
 		BTzoom bz = zoombtn.gameObject.AddComponent<BTzoom>();
@@ -338,7 +340,7 @@ public static class Host
 		spawner.gunchag = Add<RawImage>("gunchange", hud, false);
 
 		playerhealth health = player.AddComponent<playerhealth>();
-		health.helathbar = GameObject.Find("Healthbar").GetComponent<Image>();
+		health.helathbar = healthbar;
 		health.levelfailed = board.levelfailed;
 		rotateobject aim = player.AddComponent<rotateobject>();
 		aim.maincamera = camera1; aim.indicator = spawner.indicator2; aim.aim = spawner.slidetomove;
@@ -372,6 +374,7 @@ public static class Host
 		follow.player = follow.player1 = player.transform;
 		follow.bullet = enemyBullet.gameObject;
 		follow.bulletpos = Obj("gunTip", walker, 0, 0, 1).transform;
+		// Its body moves with it, so a Rigidbody lets it touch the player.
 		walker.transform.GetChild(0).gameObject.AddComponent<Rigidbody>();
 		Resources.Register("Enemywalk", walker);
 
