@@ -47,7 +47,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Every live object of the scene and those kept across loads, in creation order.</summary>
-		public static List<GameObject> Live() { return objects.Where(go => !go.destroyed).ToList(); }
+		public static List<GameObject> Live() { return new List<GameObject>(objects); }
 
 		static IEnumerable<Component> Components()
 		{
