@@ -78,6 +78,30 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void AutomaticGunsTakeAtMost15RoundsASecondWhileHeldAndReloadWhenEmpty()
+	{
+		foreach ((int chosen, string name) in new[] { (2, "M16A4"), (4, "ScarL") })
+		{
+			Play.Mission("map 1; level 2; choosegun " + chosen);
+			Play.NoEnemies();
+			RunBullet gun = Play.Get<RunBullet>("Spwan");
+			System.Func<int> left = () => chosen == 2 ? gun.MyBulletmachine : gun.MyBullet1;
+			Play.Run("press RunBullet.runBullet", "wait 1", "release RunBullet.runBullet");
+			int taken = 100 - left();
+			Assert.InRange(taken, 1, 15);
+			Assert.NotEmpty(Play.All("PlayerBullet"));
+			Play.Run("wait 1");
+			Assert.Equal(100 - taken, left());
+			Play.Run("press RunBullet.runBullet");
+			for (int i = 0; i < 1000 && left() > 0; i++)
+				Play.Run("wait 0.02");
+			Assert.Equal("Reload", Play.Get<Animation>(name).playing);
+			Play.Run("release RunBullet.runBullet", "wait 1.1");
+			Assert.Equal(100, left());
+		}
+	}
+
+	[Fact]
 	public void EachChosenGunIsTheOnlyOneOutAndSetsSwapgun()
 	{
 		string[] guns = { "DesertEagle", "M16A4", "Spas", "ScarL", "Barret" };

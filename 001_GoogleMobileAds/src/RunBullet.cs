@@ -279,16 +279,17 @@ public class RunBullet : MonoBehaviour
     {
  
   // Both automatic branches need the pointer held and rounds left; the M16A4 also waits while its
-  // Reload clip plays.
+  // Reload clip plays. Each round taken sets lastFiretime, so at most frequency (15) rounds a
+  // second are taken while held.
   if(PlayerPrefs.GetInt("swapgun")==3 && Fire && Time.time >lastFiretime + (1/frequency) && MyBullet1 >0)
     {
-
+       lastFiretime = Time.time;
        StartCoroutine("goRealBulet1");
        MyBullet1--;
     }
     if (PlayerPrefs.GetInt("swapgun") == 1 && Fire && Time.time > lastFiretime + (1 / frequency) && MyBulletmachine > 0 && !machine2.IsPlaying("Reload"))
     {
-        
+        lastFiretime = Time.time;
 
        StartCoroutine("goRealBulet3");
        MyBulletmachine--;
