@@ -182,17 +182,18 @@ public static class Host
 		Btn("splash.PrivacyPolicyClick", settings);
 	}
 
-	/// <summary>level_bt[i] and lock_level[i] belong to level i+1; level 1 starts open.</summary>
+	/// <summary>Level 1's button starts open and is in neither array; level_bt[i] and
+	/// lock_level[i] belong to level i+2, which starts locked.</summary>
 	static void LevelSelect()
 	{
-		level screen = Menu<level>("Levels", "level.Back_bt");
-		screen.level_bt = new Button[20];
-		screen.lock_level = new RawImage[20];
-		for (int i = 0; i < 20; i++)
+		level screen = Menu<level>("Levels", "level.Back_bt", "level.level1");
+		screen.level_bt = new Button[19];
+		screen.lock_level = new RawImage[19];
+		for (int i = 0; i < 19; i++)
 		{
-			screen.level_bt[i] = Btn("level.level" + (i + 1), screen.gameObject);
-			screen.level_bt[i].interactable = i == 0;
-			screen.lock_level[i] = Add<RawImage>("lock" + (i + 1), screen.gameObject, i != 0);
+			screen.level_bt[i] = Btn("level.level" + (i + 2), screen.gameObject);
+			screen.level_bt[i].interactable = false;
+			screen.lock_level[i] = Add<RawImage>("lock" + (i + 2), screen.gameObject);
 		}
 	}
 

@@ -84,11 +84,10 @@ public class MenuTests
 	public void LevelSelectOpensTheMapsLevelsAndSavesTheChosenOne()
 	{
 		Play.Start("map 1; levelcomplitedmap1 3", "click splash.Play", "click mapselect.map1");
-		level screen = Object.FindObjectOfType<level>();
-		Assert.Equal(new[] { true, true, true, false }, screen.level_bt.Take(4).Select(b => b.interactable));
-		Assert.Equal(new[] { false, false, false, true }, screen.lock_level.Take(4).Select(l => l.enabled));
-		Play.Run("click level.level4");
-		Assert.Contains("refused: level.level4: the button is not interactable", Play.Log);
+		Assert.Equal(new[] { true, true, true, true, false }, Enumerable.Range(1, 5).Select(i => Play.Get<Button>("level.level" + i).interactable));
+		Assert.Equal(new[] { false, false, false, true }, Enumerable.Range(2, 4).Select(i => Play.Get<RawImage>("lock" + i).enabled));
+		Play.Run("click level.level5");
+		Assert.Contains("refused: level.level5: the button is not interactable", Play.Log);
 		Play.Run("back");
 		Assert.Equal("mapselect", SceneManager.GetActiveScene().name);
 		Play.Run("click mapselect.map1", "click level.Back_bt");

@@ -95,9 +95,9 @@ public class MissionTests
 		Play.ClearLevel();
 		Assert.Contains("levelcomplitedmap2 2", Play.SavedPrefs);
 		Play.Restart();
-		Play.Run("click splash.Play", "click mapselect.map2", "click level.level3");
-		Assert.Contains("refused: level.level3: the button is not interactable", Play.Log);
-		Assert.True(Play.Get<Button>("level.level2").interactable);
+		Play.Run("click splash.Play", "click mapselect.map2", "click level.level4");
+		Assert.Contains("refused: level.level4: the button is not interactable", Play.Log);
+		Assert.True(Play.Get<Button>("level.level3").interactable);
 	}
 
 	[Fact]

@@ -24,16 +24,15 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void ProgressOpensTheFirstLevelsOfItsOwnMapUpTo18()
+	public void ProgressOpensTheLevelsAfterTheLastCompletedOfItsOwnMapUpToLevel19()
 	{
 		for (int map = 1; map <= 3; map++)
 			for (int done = 0; done <= 20; done++)
 			{
 				Play.Start("levelcomplitedmap" + map + " " + done + "; levelcomplitedmap" + (map % 3 + 1) + " 18", "click splash.Play", "click mapselect.map" + map);
-				level screen = Object.FindObjectOfType<level>();
-				int open = done >= 1 && done <= 18 ? done : 1;
-				Assert.Equal(Enumerable.Range(0, 20).Select(i => i < open), screen.level_bt.Select(b => b.interactable));
-				Assert.Equal(Enumerable.Range(0, 20).Select(i => i >= open), screen.lock_level.Select(l => l.enabled));
+				int open = done >= 1 && done <= 18 ? done + 1 : 1;
+				Assert.Equal(Enumerable.Range(1, 20).Select(lv => lv <= open), Enumerable.Range(1, 20).Select(lv => Play.Get<Button>("level.level" + lv).interactable));
+				Assert.Equal(Enumerable.Range(2, 19).Select(lv => lv > open), Enumerable.Range(2, 19).Select(lv => Play.Get<RawImage>("lock" + lv).enabled));
 			}
 	}
 

@@ -23,12 +23,13 @@ public class level : MonoBehaviour {
 	/// </summary>
 	private int levelcomplited2 ;
 	/// <summary>
-	/// Buttons ordered by level: level_bt[i] belongs to level i+1. The unlock code assumes the same
+	/// Buttons of the levels that start locked, ordered by level: level_bt[i] belongs to level i+2,
+	/// since level 1 is open from the start and has no entry. The unlock code assumes the same
 	/// order as lock_level.
 	/// </summary>
 	public UnityEngine.UI.Button[] level_bt;
 	/// <summary>
-	/// Lock overlays, index-matched to level_bt. lock_level[i] covers the button for level i+1 and
+	/// Lock overlays, index-matched to level_bt. lock_level[i] covers the button for level i+2 and
 	/// is hidden once that level is unlocked.
 	/// </summary>
 	public UnityEngine.UI.RawImage[] lock_level;
@@ -69,20 +70,21 @@ public class level : MonoBehaviour {
 			// PlayerPrefs.GetInt returns 0 when the key is missing. With no saved progress for
 			// this map, no case matches and nothing is unlocked here.
 			levelcomplited= PlayerPrefs.GetInt("levelcomplitedmap1");
-			 // The stored count N unlocks the first N levels: indices 0 to N-1 of both arrays. For
-			 // example, a stored 3 makes level_bt[0], [1] and [2] clickable and hides
-			 // lock_level[0], [1] and [2]. Any value with no case (0, a negative number or
-			 // anything above 18) changes nothing this frame.
+			 // The stored count N, the last level completed, unlocks the N levels after level 1:
+			 // indices 0 to N-1 of both arrays, levels 2 to N+1. For example, a stored 3 makes
+			 // level_bt[0], [1] and [2] (levels 2, 3 and 4) clickable and hides lock_level[0],
+			 // [1] and [2]. Any value with no case (0, a negative number or anything above 18)
+			 // changes nothing this frame.
 			 switch(levelcomplited){
 			   // Each case sets both arrays for the same indices. A button turns clickable
 			   // together with its lock image going hidden, so what the player sees matches what
 			   // the button allows.
 			   case 1: 
-				// Count 1 unlocks level 1 only: index 0 in both arrays.
+				// Count 1 unlocks level 2 only: index 0 in both arrays.
 				level_bt[0].interactable=true;
 				lock_level[0].enabled = false;
 				break;
-				// Count 2 unlocks levels 1 and 2: indices 0 and 1.
+				// Count 2 unlocks levels 2 and 3: indices 0 and 1.
 				case 2:
 				level_bt[0].interactable=true;
 				level_bt[1].interactable=true;
@@ -150,7 +152,7 @@ public class level : MonoBehaviour {
 				lock_level[5].enabled = false;
 				lock_level[6].enabled = false;
 				break;
-				// Count 8 unlocks indices 0 to 7, which are levels 1 to 8.
+				// Count 8 unlocks indices 0 to 7, which are levels 2 to 9.
 				case 8: 
 				level_bt[0].interactable=true;
 				level_bt[1].interactable=true;
@@ -474,7 +476,7 @@ public class level : MonoBehaviour {
 		}
 		
 		// Same unlock rule as map 1, driven by the map 2 progress key. The count-to-index mapping
-		// is identical, so index i still means level i+1.
+		// is identical, so index i still means level i+2.
 		if(PlayerPrefs.GetInt("map")==2){
 			
 			
@@ -1264,8 +1266,9 @@ public class level : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Button handler. It stores the picked level as a 1-based number, so this button, at index 0
-	/// in level_bt, stores 1. The next scene reads it under the key "level".
+	/// Button handler. It stores the picked level as a 1-based number, so this button, level 1's,
+	/// which is open from the start and in neither array, stores 1. The next scene reads it under
+	/// the key "level".
 	/// </summary>
 	public void level1(){
 		// This one key is shared by every map. The chosen map lives separately under "map", so the
@@ -1281,8 +1284,8 @@ public class level : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Stores 2, the 1-based number for the button at index 1. The pattern holds for every levelN
-	/// method below: each stores N and loads the same scene.
+	/// Stores 2, the 1-based number for the button at index 0 of level_bt. The pattern holds for
+	/// every levelN method below: each stores N and loads the same scene.
 	/// </summary>
 	public void level2(){
 		PlayerPrefs.SetInt("level",2);
@@ -1370,8 +1373,8 @@ public class level : MonoBehaviour {
 		Application.LoadLevel("choosegun");
 	}
 	/// <summary>
-	/// Stores 19. The unlock cases in Update reach index 17 at most, so no button here is made
-	/// clickable for this number by this script.
+	/// Stores 19. Its button, at index 17, is the last that the unlock cases in Update reach, with a
+	/// count of 18; level 20's, at index 18, is never made clickable by this script.
 	/// </summary>
 	public void level19(){
 		PlayerPrefs.SetInt("level",19);
