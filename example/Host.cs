@@ -207,6 +207,14 @@ public static class Host
 		RawImage[] chosen = screen.gun.Select((b, i) => Add<RawImage>("chosen" + (i + 1), b.gameObject, i == 0)).ToArray();
 		foreach (Button b in screen.gun)
 			b.gameObject.AddComponent<RectTransform>();
+		// The scroll clips that choosegun reads the list's place from leave their button's pivot
+		// where they end; the other clips are blank.
+		foreach ((int g, string clip, float y) in new[] { (3, "gun4", 1.9f), (4, "gun5", 1.9f), (4, "gun5-2", 4f),
+			(3, "gun4-3", 0.75f), (3, "gun4-4", 0.75f), (4, "gun5-3", 6f), (4, "gun5-5", 6f) })
+		{
+			RectTransform moved = screen.gun[g].GetComponent<RectTransform>();
+			scroll[g][clip].ended = () => moved.pivot = new Vector2(2.26f, y);
+		}
 		screen.g1 = scroll[0]; screen.g2 = scroll[1]; screen.g3 = scroll[2]; screen.g4 = scroll[3]; screen.g5 = scroll[4];
 		screen.gun1 = chosen[0]; screen.gun2 = chosen[1]; screen.gun3 = chosen[2]; screen.gun4 = chosen[3]; screen.gun5 = chosen[4];
 		screen.desert = screen.gun[0].gameObject;

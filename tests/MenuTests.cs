@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GoogleMobileAds.Common;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -107,12 +108,17 @@ public class MenuTests
 		Assert.Contains("refused: choosegun.up: the button is disabled", Play.Log);
 		Assert.Equal(3, PlayerPrefs.GetInt("choosegun"));
 		Assert.Equal(new[] { false, false, true, false, false }, Enumerable.Range(1, 5).Select(i => Play.Get<RawImage>("chosen" + i).enabled));
-		Play.Run("click choosegun.down");
-		Assert.Equal("gun1", Play.Get<Animation>("choosegun.deserteagle").playing);
-		// The scroll clips are blank: the pivot is set where the clip would leave it.
-		Play.Get<RectTransform>("choosegun.barret50").pivot = new Vector2(2.26f, 1.9f);
-		Play.Run("wait 0.02", "click choosegun.up");
-		Assert.Equal("gun5-3", Play.Get<Animation>("choosegun.barret50").playing);
+		// Each arrow plays its step's clips; the list's place follows the pivots where they end.
+		foreach ((string arrow, string clip, bool up, bool down) in new[] { ("down", "gun5", true, true), ("down", "gun5-2", true, false),
+			("up", "gun5-5", false, true), ("down", "gun5", true, true), ("up", "gun5-3", true, true), ("down", "gun5", true, true) })
+		{
+			Play.Run("click choosegun." + arrow);
+			Assert.Equal(clip, Play.Get<Animation>("choosegun.barret50").playing);
+			Assert.Equal((up, down), (Play.Get<Button>("choosegun.up").enabled, Play.Get<Button>("choosegun.down").enabled));
+			Play.Run("wait 1.1", up ? "" : "click choosegun.up", down ? "" : "click choosegun.down");
+		}
+		Assert.Equal(2, Regex.Matches(Play.Log, "refused: choosegun.up: the button is disabled").Count);
+		Assert.Single(Regex.Matches(Play.Log, "refused: choosegun.down: the button is disabled"));
 		Play.Run("click choosegun.back_bt");
 		Assert.Equal("levelselect", SceneManager.GetActiveScene().name);
 		Play.Run("click level.level1", "click choosegun.scar11");

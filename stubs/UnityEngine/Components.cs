@@ -157,9 +157,11 @@ namespace UnityEngine
 		public float speed = 1;
 		public float length = Animation.ClipLength;
 		public float time;
+		/// <summary>What the clip leaves behind when it plays to its end; a blank clip leaves nothing.</summary>
+		public Action ended;
 	}
 
-	/// <summary>Plays named blank clips of a fixed length; Play stops the clip that was playing.</summary>
+	/// <summary>Plays named clips of a fixed length; Play stops the clip that was playing.</summary>
 	public sealed class Animation : Behaviour
 	{
 		public const float ClipLength = 1;
@@ -186,8 +188,13 @@ namespace UnityEngine
 		public bool IsPlaying(string name) { return playing == name; }
 		internal void Step(float dt)
 		{
-			if (playing != null && (this[playing].time += dt * this[playing].speed) >= this[playing].length)
+			AnimationState clip = playing == null ? null : this[playing];
+			if (clip != null && (clip.time += dt * clip.speed) >= clip.length)
+			{
 				playing = null;
+				if (clip.ended != null)
+					clip.ended();
+			}
 		}
 	}
 
