@@ -39,9 +39,9 @@ public static class Host
 	/// scripts have started before the next command, as in Unity.</summary>
 	static void Step(Action events = null)
 	{
-		string scene = SceneManager.GetActiveScene().name;
+		int loads = Engine.loads;
 		Engine.Frame(FrameTime, events);
-		if (SceneManager.GetActiveScene().name != scene)
+		if (Engine.loads != loads)
 			Step();
 	}
 
@@ -70,9 +70,8 @@ public static class Host
 					Step();
 				break;
 			case "swipe":
-				Vector2 middle = new Vector2(Screen.width / 2f, Screen.height / 2f);
-				Event.current.mousePosition = middle;
-				Input.Set(new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(Number(w[1]), Number(w[2])) } });
+				Event.current.mousePosition = w.Length > 4 ? new Vector2(Number(w[3]), Number(w[4])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
+				Input.Set(w.Length > 6 ? new[] { Finger(w[1], w[2]), Finger(w[5], w[6]) } : new[] { Finger(w[1], w[2]) });
 				Step();
 				break;
 			case "back":
@@ -94,6 +93,13 @@ public static class Host
 	static float Number(string s)
 	{
 		return float.Parse(s, CultureInfo.InvariantCulture);
+	}
+
+	/// <summary>A finger that moves by DX DY, or is held still where they are 0 0.</summary>
+	static Touch Finger(string dx, string dy)
+	{
+		Vector2 delta = new Vector2(Number(dx), Number(dy));
+		return new Touch { phase = delta == new Vector2() ? TouchPhase.Stationary : TouchPhase.Moved, deltaPosition = delta };
 	}
 
 	/// <summary>A tap on a button, refused where Unity would refuse it, given in the next frame.</summary>
@@ -357,6 +363,14 @@ public static class Host
 		GameObject wall = Obj("Wall", null, 20, 2, 1.2f);
 		wall.tag = "Obstacles";
 		wall.AddComponent<Collider>().radius = 8;
+		// A small object for each surface tag that the bullets' effects know, up ahead, above the
+		// enemies' ground.
+		foreach ((string surface, float x) in new[] { ("dust", -6f), ("metal", -2f), ("wood", 2f), ("stone", 6f) })
+		{
+			GameObject target = Obj(surface, null, 70.44f + x, 8, 20);
+			target.tag = surface;
+			target.AddComponent<Collider>();
+		}
 
 		// The prefabs that spawnEnemy loads, and the patrols that fixspawn adds.
 		GameObject t1 = Soldier("Terrorist_1");
@@ -415,7 +429,8 @@ public static class Host
 	}
 
 	/// <summary>The scene, time, prefs and ads, then what each active object shows, where each
-	/// enemy's head is from the aim, and what OnGUI drew.</summary>
+	/// enemy (a soldier by its head) and each tagged surface is from the aim, and what OnGUI
+	/// drew.</summary>
 	static void Show(string prefix)
 	{
 		Console.WriteLine("scene " + SceneManager.GetActiveScene().name + ", timeScale " + Time.timeScale + ", ads on show: " + string.Join(", ", AdClient.Showing));
@@ -424,15 +439,20 @@ public static class Host
 			if (go.activeInHierarchy && go.name.StartsWith(prefix))
 				Console.WriteLine(go.name + ":" + string.Concat(go.GetComponents<Component>().Select(Describe)));
 		GameObject aim = GameObject.Find("Main Camera");
+		HashSet<Transform> soldiers = new HashSet<Transform>(Engine.Live().Where(g => g.GetComponent<headshot>() != null).Select(g => g.transform.parent));
 		foreach (GameObject go in Engine.Live())
-			if (aim && go.activeInHierarchy && go.GetComponent<headshot>() != null && go.GetComponent<Collider>().enabled)
+		{
+			string target = go.GetComponent<headshot>() != null ? (go.GetComponent<Collider>().enabled ? "enemy " + go.transform.parent.name + ": head" : null)
+				: go.tag == "Enemy" && !soldiers.Contains(go.transform) && !soldiers.Contains(go.transform.parent) ? "enemy " + go.name + ":"
+				: new[] { "dust", "metal", "wood", "stone" }.Contains(go.tag) ? "surface " + go.name + ":"
+				: null;
+			if (aim && go.activeInHierarchy && target != null && (target.StartsWith(prefix) || target.Split(' ')[1].StartsWith(prefix)))
 			{
 				Vector3 d = Quaternion.Inverse(aim.transform.rotation) * (go.transform.position - aim.transform.position);
-				string line = string.Format(CultureInfo.InvariantCulture, "enemy {0}: head at {1:0.0}, {2:0.0} deg right, {3:0.0} deg up", go.transform.parent.name,
-					d.magnitude, Math.Atan2(d.x, d.z) * Mathf.Rad2Deg, Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg);
-				if (line.StartsWith(prefix) || go.transform.parent.name.StartsWith(prefix))
-					Console.WriteLine(line);
+				Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at {1:0.0}, {2:0.0} deg right, {3:0.0} deg up", target,
+					d.magnitude, Math.Atan2(d.x, d.z) * Mathf.Rad2Deg, Math.Atan2(d.y, Math.Sqrt(d.x * d.x + d.z * d.z)) * Mathf.Rad2Deg));
 			}
+		}
 		foreach (string drawn in GUI.drawn)
 			Console.WriteLine("drawn: " + drawn);
 	}
@@ -446,9 +466,12 @@ public static class Host
 			case RawImage r: return r.enabled ? " image" : "";
 			case Button b: return b.enabled && b.interactable ? " button" : " button (locked)";
 			case Camera cam: return " fov " + cam.fieldOfView;
+			case Renderer r: return " renderer " + (r.enabled ? "on" : "off");
+			case Light l: return " light " + (l.enabled ? "on" : "off");
+			case RectTransform p: return " pivot " + p.pivot;
 			case Animation a: return a.isPlaying ? " playing " + a.playing : "";
 			case AudioSource s: return s.isPlaying ? " sound " + s.clip + " at volume " + s.volume : "";
-			case MonoBehaviour m: return " " + m.GetType().Name + string.Concat(m.GetType()
+			case MonoBehaviour m: return " " + m.GetType().Name + (m.enabled ? "" : " (disabled)") + string.Concat(m.GetType()
 				.GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)
 				.Where(f => f.FieldType == typeof(int) || f.FieldType == typeof(float) || f.FieldType == typeof(bool))
 				.Select(f => " " + f.Name + "=" + Convert.ToString(f.GetValue(m), CultureInfo.InvariantCulture)));

@@ -137,23 +137,21 @@ public class EnemyTests
 	{
 		Play.Mission("map 1; level 2; choosegun 1");
 		Play.NoEnemies();
-		me = Play.Find("Player").transform;
-		GameObject metal = new GameObject("metal plate");
-		metal.tag = "metal";
-		metal.AddComponent<Collider>();
-		metal.transform.position = me.position + new Vector3(0, 0, 10);
-		Play.Run("click RunBullet.runBullet", "wait 0.04");
-		Assert.Empty(Play.All("PlayerBullet"));
-		Assert.Single(Play.All("metal effect"));
-		Assert.Single(Play.All("spark effect"));
-		metal.tag = "stone";
+		foreach ((string surface, string effect) in new[] { ("dust", "dust"), ("metal", "metal"), ("wood", "wood"), ("stone", "blood") })
+		{
+			Play.Aim(Play.Find(surface));
+			Play.Run("click RunBullet.runBullet", "wait 0.1");
+			Assert.Empty(Play.All("PlayerBullet"));
+			Assert.Single(Play.All(effect + " effect"));
+			Assert.Equal(surface == "stone" ? 0 : 1, Play.All("spark effect").Length);
+			Play.Run("wait 2");
+			Assert.Empty(Play.All(effect + " effect"));
+		}
+		GameObject stone = Play.Find("stone");
 		Rigidbody bullet = ((GameObject)Resources.Load("Terrorist_1")).GetComponent<aienemy>().bulletFab;
-		((Rigidbody)Object.Instantiate(bullet, metal.transform.position + new Vector3(0, 0, 5), Quaternion.identity)).velocity = new Vector3(0, 0, -20);
+		((Rigidbody)Object.Instantiate(bullet, stone.transform.position + new Vector3(0, 0, 5), Quaternion.identity)).velocity = new Vector3(0, 0, -20);
 		Play.Run("wait 0.3");
 		Assert.Empty(GameObject.FindGameObjectsWithTag("enemybull"));
 		Assert.Single(Play.All("blood effect"));
-		Play.Run("wait 2");
-		Assert.Empty(Play.All("metal effect"));
-		Assert.Empty(Play.All("blood effect"));
 	}
 }

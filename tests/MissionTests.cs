@@ -131,6 +131,8 @@ public class MissionTests
 			Board.killenem = 6;
 			Play.Run("wait 0.02", "click " + leave);
 			Assert.Equal(scene, SceneManager.GetActiveScene().name);
+			if (scene == "_Main")
+				Assert.Equal("500", Play.Get<Text>("timer").text);
 			Assert.Equal(3, Regex.Matches(Play.Log, "scene]").Count);
 		}
 		Play.Mission("map 1; level 1; choosegun 1");
@@ -232,13 +234,9 @@ public class MissionTests
 		Assert.False(Play.Get<RawImage>("slidetomove").enabled);
 		Assert.False(Play.Get<RawImage>("indicator2").enabled);
 		float yaw = Yaw();
-		Touch corner = new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(50, 0) };
-		Event.current.mousePosition = new Vector2(10, Screen.height - 10);
-		Input.Set(new[] { corner });
-		Play.Run("wait 0.02");
+		Play.Run("swipe 50 0 10 710", "swipe 50 0 1270 710");
 		Assert.Equal(yaw, Yaw());
-		Input.Set(new[] { new Touch { phase = TouchPhase.Stationary }, corner });
-		Play.Run("wait 0.02");
+		Play.Run("swipe 0 0 10 710 50 0");
 		Assert.NotEqual(yaw, Yaw());
 	}
 }

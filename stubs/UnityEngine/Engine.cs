@@ -20,6 +20,8 @@ namespace UnityEngine
 		static List<Component> pendingWake;
 		internal static string pendingScene;
 		public static bool quit;
+		/// <summary>How many scenes have loaded since the start.</summary>
+		public static int loads;
 
 		sealed class Invocation
 		{
@@ -342,6 +344,7 @@ namespace UnityEngine
 		{
 			string scene = pendingScene;
 			pendingScene = null;
+			loads++;
 			Debug.Log("[scene] " + scene);
 			foreach (GameObject go in Live())
 				if (!go.kept && go.transform.parent == null)
