@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using GoogleMobileAds.Common;
 using UnityEngine;
 using UnityEngine.UI;
@@ -33,5 +34,21 @@ public class AdTests
 		Assert.Equal(1, Play.Health);
 		Assert.Null(Play.Find("HealthOffer"));
 		Assert.Equal(1, Time.timeScale);
+	}
+
+	[Fact]
+	public void EachFailedMissionShowsTheVideoOnceWithNoReward()
+	{
+		Play.Mission("map 1; level 1; choosegun 1");
+		foreach (string again in new[] { "click spawnEnemy.restart1", "click Board.restart", "" })
+		{
+			PlayerPrefs.SetInt("healthplus", 1);
+			Play.Get<Image>("Healthbar").fillAmount = 0.05f;
+			Play.Run("wait 1");
+			Assert.NotNull(Play.Find("Failed"));
+			Assert.True(Play.Health <= 0.05f);
+			Play.Run(again);
+		}
+		Assert.Equal(3, Regex.Matches(Play.Log, "video interstitial shown").Count);
 	}
 }

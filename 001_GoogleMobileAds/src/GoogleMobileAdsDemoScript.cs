@@ -15,6 +15,7 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 	private IGoogleMobileAdsBannerClient bannerBottom;
 	private IGoogleMobileAdsInterstitialClient interstitial;
 	private IGoogleMobileAdsInterstitialClient video;
+	private int videoAskedFrame = -2;
 
 	void Awake()
 	{
@@ -27,14 +28,12 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 		DontDestroyOnLoad(gameObject);
 		bannerTop = Banner("top banner", AdPosition.Top);
 		bannerBottom = Banner("bottom banner", AdPosition.Bottom);
-		// Only the interstitial reports to this script. The video is loaded once here: Board asks
-		// for it on every frame of a failed mission, and it shows once.
+		// Only the interstitial reports to this script. The video is loaded by showIV.
 		interstitial = new AdClient(this);
 		interstitial.CreateInterstitialAd("interstitial");
 		interstitial.LoadAd(new AdRequest());
 		video = new AdClient(null);
 		video.CreateInterstitialAd("video interstitial");
-		video.LoadAd(new AdRequest());
 	}
 
 	private IGoogleMobileAdsBannerClient Banner(string adUnitId, AdPosition position)
@@ -71,8 +70,15 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 			interstitial.ShowInterstitial();
 	}
 
+	/// <summary>
+	/// Board asks for the video on every frame of a failed mission. A failure starts where the
+	/// frame before did not ask: the video is loaded then, and shows once it has loaded.
+	/// </summary>
 	public void showIV()
 	{
+		if (Time.frameCount > videoAskedFrame + 1)
+			video.LoadAd(new AdRequest());
+		videoAskedFrame = Time.frameCount;
 		if (video.IsLoaded())
 			video.ShowInterstitial();
 	}
