@@ -16,6 +16,8 @@ using UnityEngine.UI;
 public static class Host
 {
 	public const float FrameTime = 0.02f;
+	/// <summary>The surface tags that the bullets' effects know, besides "Enemy".</summary>
+	static readonly string[] Surfaces = { "dust", "metal", "wood", "stone" };
 	static readonly Dictionary<string, UnityAction[]> pointer = new Dictionary<string, UnityAction[]>();
 
 	public static void Start(string prefsFile)
@@ -363,12 +365,11 @@ public static class Host
 		GameObject wall = Obj("Wall", null, 20, 2, 1.2f);
 		wall.tag = "Obstacles";
 		wall.AddComponent<Collider>().radius = 8;
-		// A small object for each surface tag that the bullets' effects know, up ahead, above the
-		// enemies' ground.
-		foreach ((string surface, float x) in new[] { ("dust", -6f), ("metal", -2f), ("wood", 2f), ("stone", 6f) })
+		// A small object for each surface tag, up ahead, above the enemies' ground.
+		for (int i = 0; i < Surfaces.Length; i++)
 		{
-			GameObject target = Obj(surface, null, 70.44f + x, 8, 20);
-			target.tag = surface;
+			GameObject target = Obj(Surfaces[i], null, 64.44f + 4 * i, 8, 20);
+			target.tag = Surfaces[i];
 			target.AddComponent<Collider>();
 		}
 
@@ -442,11 +443,13 @@ public static class Host
 		HashSet<Transform> soldiers = new HashSet<Transform>(Engine.Live().Where(g => g.GetComponent<headshot>() != null).Select(g => g.transform.parent));
 		foreach (GameObject go in Engine.Live())
 		{
-			string target = go.GetComponent<headshot>() != null ? (go.GetComponent<Collider>().enabled ? "enemy " + go.transform.parent.name + ": head" : null)
-				: go.tag == "Enemy" && !soldiers.Contains(go.transform) && !soldiers.Contains(go.transform.parent) ? "enemy " + go.name + ":"
-				: new[] { "dust", "metal", "wood", "stone" }.Contains(go.tag) ? "surface " + go.name + ":"
+			bool head = go.GetComponent<headshot>() != null;
+			string name = head ? go.transform.parent.name : go.name;
+			string target = head ? (go.GetComponent<Collider>().enabled ? "enemy " + name + ": head" : null)
+				: go.tag == "Enemy" && !soldiers.Contains(go.transform) && !soldiers.Contains(go.transform.parent) ? "enemy " + name + ":"
+				: Surfaces.Contains(go.tag) ? "surface " + name + ":"
 				: null;
-			if (aim && go.activeInHierarchy && target != null && (target.StartsWith(prefix) || target.Split(' ')[1].StartsWith(prefix)))
+			if (aim && go.activeInHierarchy && target != null && (target.StartsWith(prefix) || name.StartsWith(prefix)))
 			{
 				Vector3 d = Quaternion.Inverse(aim.transform.rotation) * (go.transform.position - aim.transform.position);
 				Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} at {1:0.0}, {2:0.0} deg right, {3:0.0} deg up", target,
