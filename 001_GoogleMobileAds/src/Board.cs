@@ -186,10 +186,10 @@ public class Board : MonoBehaviour
 
 		}
 		// The refill has already been used this mission, so a second time-out fails the mission.
-		// This branch also runs again every frame until the scene changes, so Displayvideo is
-		// called each of those frames. Unlike the health failure below, it leaves the controls and
+		// It runs once: the failed panel it shows keeps it from running again until a restart, so
+		// Displayvideo is called once. Unlike the health failure below, it leaves the controls and
 		// enemies as they are.
-		if (PlayerPrefs.GetInt("timeplus")==1 && (int)remaintime <= 0) {
+		if (PlayerPrefs.GetInt("timeplus")==1 && (int)remaintime <= 0 && !levelfailed.active) {
 			Displayvideo();
 			levelfailed.active=true;
 			Time.timeScale=0;
@@ -204,8 +204,8 @@ public class Board : MonoBehaviour
 			healthcan.active=true;
 		}
 		// Health has already been refilled once, so this is the final failure. It clears the
-		// enemies, locks every control and freezes time.
-		if(PlayerPrefs.GetInt("healthplus")==1 && go && go.GetComponent<Image>().fillAmount<=0.1f) {
+		// enemies, locks every control and freezes time, once, as the time-out failure does.
+		if(PlayerPrefs.GetInt("healthplus")==1 && go && go.GetComponent<Image>().fillAmount<=0.1f && !levelfailed.active) {
 			Displayvideo();
 
 			// All objects tagged "Enemy" are destroyed so nothing keeps acting behind the failure

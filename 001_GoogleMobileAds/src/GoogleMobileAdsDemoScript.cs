@@ -15,7 +15,6 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 	private IGoogleMobileAdsBannerClient bannerBottom;
 	private IGoogleMobileAdsInterstitialClient interstitial;
 	private IGoogleMobileAdsInterstitialClient video;
-	private int videoAskedFrame = -2;
 
 	void Awake()
 	{
@@ -28,12 +27,13 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 		DontDestroyOnLoad(gameObject);
 		bannerTop = Banner("top banner", AdPosition.Top);
 		bannerBottom = Banner("bottom banner", AdPosition.Bottom);
-		// Only the interstitial reports to this script. The video is loaded by showIV.
+		// Only the interstitial reports to this script. The video is loaded here, then by showIV.
 		interstitial = new AdClient(this);
 		interstitial.CreateInterstitialAd("interstitial");
 		interstitial.LoadAd(new AdRequest());
 		video = new AdClient(null);
 		video.CreateInterstitialAd("video interstitial");
+		video.LoadAd(new AdRequest());
 	}
 
 	private IGoogleMobileAdsBannerClient Banner(string adUnitId, AdPosition position)
@@ -71,16 +71,14 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour, IAdListener
 	}
 
 	/// <summary>
-	/// Board asks for the video on every frame of a failed mission. A failure starts where the
-	/// frame before did not ask: the video is loaded then, and shows once it has loaded.
+	/// Board asks for the video once when a mission fails. It shows where it has loaded, and the
+	/// next failure's video is loaded.
 	/// </summary>
 	public void showIV()
 	{
-		if (Time.frameCount > videoAskedFrame + 1)
-			video.LoadAd(new AdRequest());
-		videoAskedFrame = Time.frameCount;
 		if (video.IsLoaded())
 			video.ShowInterstitial();
+		video.LoadAd(new AdRequest());
 	}
 
 	public void FireAdLoaded()
