@@ -103,10 +103,11 @@ public class MissionTests
 	[Fact]
 	public void AfterAMissionItGoesOnRestartsOrLeaves()
 	{
-		Play.Mission("map 1; level 1; choosegun 1");
+		Play.Mission("map 1; level 1; choosegun 1; levelcomplitedmap1 5");
 		Board.killenem = 6;
 		Play.Run("wait 0.02", "click spawnEnemy.next");
 		Assert.Null(Play.Find("Complete"));
+		Assert.Equal(5, PlayerPrefs.GetInt("levelcomplitedmap1"));
 		Assert.Equal("2", Play.Get<Text>("leveltext").text);
 		Assert.Equal(1, Time.timeScale);
 		Board.killenem = 7;

@@ -250,11 +250,11 @@ public class Board : MonoBehaviour
 
 		
 					levelcomplet.active = true;
-					// The key is per map and holds the level number just finished. It is
-					// overwritten, not raised, so replaying an earlier level lowers it. Save()
+					// The key is per map and holds the highest level number finished. It is
+					// only raised, so replaying an earlier level keeps it. Save()
 					// writes it to disk at once, so the progress persists even if the app is
 					// closed while the game is frozen.
-					PlayerPrefs.SetInt("levelcomplitedmap1",1);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(1,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					// Only map 1, level 1 calls bz.Start() here. No other completion case does.
 					bz.Start();
@@ -279,7 +279,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",2);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(2,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -300,7 +300,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",3);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(3,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -320,7 +320,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",4);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(4,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -343,7 +343,7 @@ public class Board : MonoBehaviour
 
 					
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",5);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(5,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 
@@ -365,7 +365,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",6);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(6,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -386,7 +386,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",7);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(7,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -407,7 +407,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",8);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(8,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -429,7 +429,7 @@ public class Board : MonoBehaviour
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
 					rb.GetComponent<RunBullet> ().enabled=false;
-					PlayerPrefs.SetInt("levelcomplitedmap1",9);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(9,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					Time.timeScale=0;
 					
@@ -449,7 +449,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",10);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(10,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -470,7 +470,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",11);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(11,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -492,7 +492,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",12);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(12,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -514,7 +514,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",13);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(13,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -535,7 +535,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",14);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(14,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -556,7 +556,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",15);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(15,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -577,7 +577,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",16);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(16,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -598,7 +598,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",17);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(17,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -619,7 +619,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",18);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(18,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -640,7 +640,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",19);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(19,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -661,7 +661,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap1",20);
+					PlayerPrefs.SetInt("levelcomplitedmap1",Mathf.Max(20,PlayerPrefs.GetInt("levelcomplitedmap1")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -691,7 +691,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",1);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(1,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -711,7 +711,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",2);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(2,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -732,7 +732,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",3);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(3,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -752,7 +752,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",4);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(4,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -773,7 +773,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",5);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(5,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -794,7 +794,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",6);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(6,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -815,7 +815,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",7);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(7,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -836,7 +836,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",8);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(8,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -857,7 +857,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",9);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(9,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -879,7 +879,7 @@ public class Board : MonoBehaviour
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
 					rb.GetComponent<RunBullet> ().enabled=false;
-					PlayerPrefs.SetInt("levelcomplitedmap2",10);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(10,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					Time.timeScale=0;
 					
@@ -899,7 +899,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",11);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(11,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -920,7 +920,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",12);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(12,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -941,7 +941,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",13);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(13,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -962,7 +962,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",14);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(14,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -983,7 +983,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",15);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(15,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1004,7 +1004,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",16);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(16,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1025,7 +1025,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",17);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(17,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1046,7 +1046,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",18);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(18,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1067,7 +1067,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",19);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(19,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1088,7 +1088,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap2",20);
+					PlayerPrefs.SetInt("levelcomplitedmap2",Mathf.Max(20,PlayerPrefs.GetInt("levelcomplitedmap2")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1118,7 +1118,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",1);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(1,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1138,7 +1138,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",2);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(2,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1159,7 +1159,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",3);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(3,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1179,7 +1179,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",4);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(4,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1201,7 +1201,7 @@ public class Board : MonoBehaviour
 					zoombtn.GetComponent<Button>().interactable=false;
 
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",5);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(5,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1222,7 +1222,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",6);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(6,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1243,7 +1243,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",7);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(7,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1264,7 +1264,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",8);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(8,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1285,7 +1285,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",9);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(9,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1306,7 +1306,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",10);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(10,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1327,7 +1327,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",11);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(11,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1348,7 +1348,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",12);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(12,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1369,7 +1369,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",13);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(13,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1390,7 +1390,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",14);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(14,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1411,7 +1411,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",15);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(15,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1432,7 +1432,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",16);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(16,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1453,7 +1453,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",17);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(17,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1474,7 +1474,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",18);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(18,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1495,7 +1495,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",19);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(19,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;
@@ -1516,7 +1516,7 @@ public class Board : MonoBehaviour
 					swap.GetComponent<Button>().interactable=false;
 					zoombtn.GetComponent<Button>().interactable=false;
 					levelcomplet.active = true;
-					PlayerPrefs.SetInt("levelcomplitedmap3",20);
+					PlayerPrefs.SetInt("levelcomplitedmap3",Mathf.Max(20,PlayerPrefs.GetInt("levelcomplitedmap3")));
 					PlayerPrefs.Save();
 					rb.GetComponent<RunBullet> ().enabled=false;
 					Time.timeScale=0;

@@ -13,7 +13,7 @@ public class spawnEnemy : MonoBehaviour {
 	/// </summary>
 	private int i;
 	/// <summary>
-	/// Holds the completed count for map 1, read in next.
+	/// Holds the level just completed on map 1, read in next.
 	/// </summary>
 	private int j;
 	public Text lvltext;
@@ -258,13 +258,14 @@ public class spawnEnemy : MonoBehaviour {
 	}
 	/// <summary>
 	/// Moves on from the complete panel. Only the block whose "map" value matches can act, and each
-	/// case does the same steps with the level set one above the completed count.
+	/// case does the same steps with the level set one above the level just completed.
 	/// </summary>
 	public void next(){
-		// The next level comes from the completed count saved for the current map, not from
-		// "level": a count of 4 sets level 5. A count of 0 or of 20 and above, or a map other than
-		// 1 to 3, matches no case, so nothing moves on and the complete panel stays shown.
-		j = PlayerPrefs.GetInt("levelcomplitedmap1");
+		// The next level comes from "level", the level just completed, not from the saved count,
+		// which stays at the highest level finished when an earlier one is replayed: level 4 sets
+		// level 5. A level of 0 or of 20 and above, or a map other than 1 to 3, matches no case, so
+		// nothing moves on and the complete panel stays shown.
+		j = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map")==1) {
 		switch (j)
 		{
@@ -484,8 +485,8 @@ public class spawnEnemy : MonoBehaviour {
 			break;
 		}
 		}
-		// Same steps as the map 1 block, keyed on levelcomplitedmap2.
-		int d = PlayerPrefs.GetInt("levelcomplitedmap2");
+		// Same steps as the map 1 block.
+		int d = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map") == 2) {
 			switch (d)
 		{
@@ -700,8 +701,8 @@ public class spawnEnemy : MonoBehaviour {
 			break;
 		}
 		}
-		// Same steps as the map 1 block, keyed on levelcomplitedmap3.
-		int c = PlayerPrefs.GetInt("levelcomplitedmap3");
+		// Same steps as the map 1 block.
+		int c = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map")==3) {
 		switch (c)
 		{
