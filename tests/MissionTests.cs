@@ -47,6 +47,10 @@ public class MissionTests
 		Assert.Null(Play.Find("TimeOffer"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Single(Regex.Matches(Play.Log, "video interstitial shown"));
+		// An enemy still standing at the failure goes with the failed panel's restart.
+		Object.Instantiate(Resources.Load("Terrorist_1"), Vector3.zero, Quaternion.identity);
+		Play.Run("click spawnEnemy.restart1");
+		Assert.Equal(5, Play.All("Terrorist_1").Length);
 	}
 
 	[Fact]

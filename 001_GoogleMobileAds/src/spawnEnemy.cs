@@ -944,10 +944,14 @@ public class spawnEnemy : MonoBehaviour {
 		bz.Start();
 	}
 	/// <summary>
-	/// Replays the current level from the failed panel. No Enemy-tagged objects are cleared here,
-	/// so any still in the scene stay alongside the new set.
+	/// Replays the current level from the failed panel. As in restart, the enemies still in the
+	/// scene are cleared before the new set spawns.
 	/// </summary>
 	public void restart1(){
+		GameObject[] numberOftents = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject tanks in numberOftents) {
+			Destroy (tanks.gameObject);
+		}
 		Time.timeScale = 1f;
 		levelfailed.active = false;
 		mainplayer.transform.position = (new Vector3(70.44f, 1.18f, 4.08f));
