@@ -77,7 +77,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void AutomaticGunsTakeAtMost15RoundsASecondWhileHeldAndReloadWhenEmpty()
+	public void AutomaticGunsTakeOneRoundForEachBulletWhileHeldAndReloadWhenEmpty()
 	{
 		foreach ((int chosen, string name) in new[] { (2, "M16A4"), (4, "ScarL") })
 		{
@@ -87,12 +87,12 @@ public class RuleTests
 			System.Func<int> left = () => chosen == 2 ? gun.MyBulletmachine : gun.MyBullet1;
 			Play.Run("press RunBullet.runBullet", "wait 1", "release RunBullet.runBullet");
 			int taken = 100 - left();
-			Assert.InRange(taken, 1, 15);
-			Assert.NotEmpty(Play.All("PlayerBullet"));
+			Assert.InRange(taken, 2, 15);
 			Play.Run("wait 1");
 			Assert.Equal(100 - taken, left());
+			Assert.Equal(taken, Play.All("PlayerBullet").Length);
 			Play.Run("press RunBullet.runBullet");
-			for (int i = 0; i < 1000 && left() > 0; i++)
+			for (int i = 0; i < 3000 && left() > 0; i++)
 				Play.Run("wait 0.02");
 			Assert.Equal("Reload", Play.Get<Animation>(name).playing);
 			Play.Run("release RunBullet.runBullet", "wait 1.1");

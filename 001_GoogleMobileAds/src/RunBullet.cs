@@ -278,16 +278,16 @@ public class RunBullet : MonoBehaviour
     public void machinegun()
     {
  
-  // Both automatic branches need the pointer held and rounds left; the M16A4 also waits while its
-  // Reload clip plays. Each round taken sets lastFiretime, so at most frequency (15) rounds a
-  // second are taken while held.
-  if(PlayerPrefs.GetInt("swapgun")==3 && Fire && Time.time >lastFiretime + (1/frequency) && MyBullet1 >0)
+  // Both automatic branches need the pointer held, rounds left and the gun's Fire or Reload clip
+  // stopped, as the shot coroutines do, so each round taken spawns a bullet. Each round taken sets
+  // lastFiretime, so at most frequency (15) rounds a second are taken while held.
+  if(PlayerPrefs.GetInt("swapgun")==3 && Fire && Time.time >lastFiretime + (1/frequency) && MyBullet1 >0 && !scarl.isPlaying)
     {
        lastFiretime = Time.time;
        StartCoroutine("goRealBulet1");
        MyBullet1--;
     }
-    if (PlayerPrefs.GetInt("swapgun") == 1 && Fire && Time.time > lastFiretime + (1 / frequency) && MyBulletmachine > 0 && !machine2.IsPlaying("Reload"))
+    if (PlayerPrefs.GetInt("swapgun") == 1 && Fire && Time.time > lastFiretime + (1 / frequency) && MyBulletmachine > 0 && !machine2.isPlaying)
     {
         lastFiretime = Time.time;
 

@@ -185,7 +185,6 @@ namespace UnityEngine
 			return true;
 		}
 		public bool isPlaying { get { return playing != null; } }
-		public bool IsPlaying(string name) { return playing == name; }
 		internal void Step(float dt)
 		{
 			AnimationState clip = playing == null ? null : this[playing];
