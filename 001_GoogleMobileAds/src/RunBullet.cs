@@ -325,7 +325,7 @@ public class RunBullet : MonoBehaviour
     }
     /// <summary>
     /// Each shot gets its own temporary AudioSource so overlapping shots don't cut each other off;
-    /// it is destroyed when the clip ends.
+    /// it is destroyed when the clip ends at its pitch.
     /// </summary>
     AudioSource PlayAudioClip(AudioClip clip, Vector3 position, float volume)
     {
@@ -337,7 +337,7 @@ public class RunBullet : MonoBehaviour
         // Random pitch between 0.9 and 1.05 so repeated shots don't sound identical.
         source.pitch = Random.Range(0.9f, 1.05f);
         source.Play();
-        Destroy(go, clip.length);
+        Destroy(go, clip.length / source.pitch);
         return source;
     }  
 	
