@@ -144,7 +144,7 @@ public class RuleTests
 		Assert.Equal("Soldier_deth", enemy.GetComponent<Animation>().playing);
 		Play.Run("wait 2");
 		Assert.False(enemy);
-		foreach ((string chosen, int child) in new[] { ("5", 0), ("1", 1) })
+		foreach ((string chosen, int child) in new[] { ("5", 0), ("3", 1) })
 		{
 			enemy = Play.Place("map 1; level 2; choosegun " + chosen, "Terrorist_1", 0, 10);
 			Play.Aim(enemy.transform.GetChild(child).gameObject);
@@ -152,5 +152,10 @@ public class RuleTests
 			Assert.Equal(1, Board.killenem);
 			Assert.Equal(child == 0 ? 1 : 0, enemydeath.killed);
 		}
+		// A shotgun hit on the body while the head-shot soldier dies counts no second kill.
+		Play.Aim(enemy.transform.GetChild(0).gameObject);
+		Play.Run("wait 1", "click RunBullet.runBullet", "wait 0.1");
+		Assert.True(enemy);
+		Assert.Equal(1, Board.killenem);
 	}
 }

@@ -19,6 +19,9 @@ public class headshot : MonoBehaviour {
 						AudioSource.PlayClipAtPoint(bang,transform.position);
 						run.animation.Play ("Soldier_deth");
 						GetComponent<Collider>().enabled = false;
+						// The body's collider goes off too, so a bullet hitting it during the death
+						// clip doesn't count the kill again.
+						transform.parent.GetComponentInChildren<enemydeath>().GetComponent<Collider>().enabled = false;
 						Debug.Log(headshot1);
 						StartCoroutine ("destroyafteranim"); 
 				}

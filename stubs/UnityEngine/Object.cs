@@ -119,6 +119,14 @@ namespace UnityEngine
 		public bool active { get { return gameObject.active; } set { gameObject.active = value; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
+		/// <summary>The first T on this object or, depth first, its children, where active.</summary>
+		public T GetComponentInChildren<T>() where T : class
+		{
+			T found = gameObject.activeInHierarchy ? GetComponent<T>() : null;
+			for (int i = 0; found == null && i < transform.children.Count; i++)
+				found = transform.children[i].GetComponentInChildren<T>();
+			return found;
+		}
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
