@@ -72,8 +72,10 @@ public static class Host
 					Step();
 				break;
 			case "swipe":
-				Event.current.mousePosition = w.Length > 4 ? new Vector2(Number(w[3]), Number(w[4])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
-				Input.Set(w.Length > 6 ? new[] { Finger(w[1], w[2]), Finger(w[5], w[6]) } : new[] { Finger(w[1], w[2]) });
+				Touch first = Finger(w[1], w[2]);
+				// X, Y are GUI coordinates, y from the top; a touch's y is from the bottom.
+				first.position = w.Length > 4 ? new Vector2(Number(w[3]), Screen.height - Number(w[4])) : new Vector2(Screen.width / 2f, Screen.height / 2f);
+				Input.Set(w.Length > 6 ? new[] { first, Finger(w[5], w[6]) } : new[] { first });
 				Step();
 				break;
 			case "back":

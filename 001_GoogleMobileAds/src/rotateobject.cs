@@ -17,16 +17,11 @@ public class rotateobject : MonoBehaviour {
  
     private Rect myRect;
     private Rect myRect1;
-    Event e;
-    Event e1;
     
     public RawImage indicator;
     public RawImage aim;
     void Update()
     {
-        e = Event.current;
-        e1= Event.current;
-
         // These zones are in GUI coordinates with y measured from the top, so both sit along the
         // bottom edge. They match the boxes drawn in OnGUI; change both together.
         float pw = Screen.width / 2.5f;
@@ -38,8 +33,12 @@ public class rotateobject : MonoBehaviour {
         myRect1 = new Rect(Screen.width - pw2, Screen.height - ph2, pw2, ph2);
         if (Input.touchCount > 0)
         {
+            // Event.current is only set while OnGUI runs, so the finger's place comes from its
+            // touch, turned to GUI coordinates as the zones are.
+            Vector2 place = Input.GetTouch(0).position;
+            place.y = Screen.height - place.y;
             // A swipe that starts inside either corner zone does not aim.
-            if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(e.mousePosition) && !myRect1.Contains(e1.mousePosition))
+            if (Input.GetTouch(0).phase == TouchPhase.Moved && !myRect.Contains(place) && !myRect1.Contains(place))
             {
                 if (PlayerPrefs.GetInt("level") == 1)
                 {

@@ -379,6 +379,8 @@ namespace UnityEngine
 
 	public struct Touch
 	{
+		/// <summary>Where the finger is, in pixels, y from the bottom.</summary>
+		public Vector2 position;
 		public Vector2 deltaPosition;
 		public TouchPhase phase;
 	}
@@ -393,12 +395,6 @@ namespace UnityEngine
 		public static int touchCount { get { return touches.Length; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
 		public static bool GetKeyDown(KeyCode key) { return Array.IndexOf(keysDown, key) >= 0; }
-	}
-
-	public class Event
-	{
-		public static Event current = new Event();
-		public Vector2 mousePosition;
 	}
 
 	public static class Application
