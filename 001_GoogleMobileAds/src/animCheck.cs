@@ -8,8 +8,7 @@ public class animCheck : MonoBehaviour
     public Animation ScarL;
     public Animation Barret; 
     /// <summary>
-    /// Plays the Fire clip of the gun selected by swapgun; 3 (ScarL) has no branch, so nothing
-    /// plays.
+    /// Plays the Fire clip of the gun selected by swapgun.
     /// </summary>
     public void check ()
     {
@@ -30,6 +29,10 @@ public class animCheck : MonoBehaviour
 		else if(PlayerPrefs.GetInt("swapgun")==1) 
 		{    
                 M16A4.Play("Fire"); 
+        }
+		else if(PlayerPrefs.GetInt("swapgun")==3) 
+		{    
+                ScarL.Play("Fire"); 
         }
     }
 }
