@@ -1592,8 +1592,8 @@ public class Board : MonoBehaviour
 	{
 		GameObject go = GameObject.Find("Ads");
 		if (go) {
-			GoogleMobileAdsDemoScript of=go.GetComponent<GoogleMobileAdsDemoScript>();
-			of.showI();
+			GoogleMobileAdsDemoScript my_ads=go.GetComponent<GoogleMobileAdsDemoScript>();
+			my_ads.showI();
 			// timeScale is only restored when an "Ads" object exists. Without one, the game stays
 			// frozen until the player picks another button.
 			Time.timeScale=1;
@@ -1606,10 +1606,10 @@ public class Board : MonoBehaviour
 	{
 		GameObject go = GameObject.Find("Ads");
 		if (go) {
-			GoogleMobileAdsDemoScript of=go.GetComponent<GoogleMobileAdsDemoScript>();
+			GoogleMobileAdsDemoScript my_ads=go.GetComponent<GoogleMobileAdsDemoScript>();
 			// No time-scale change here. Callers in Update freeze the game themselves right after
 			// calling this.
-			of.showIV();
+			my_ads.showIV();
 			
 		}
 
@@ -1620,10 +1620,10 @@ public class Board : MonoBehaviour
 	{
 		GameObject go = GameObject.Find("Ads");
 		if (go) {
-			GoogleMobileAdsDemoScript of=go.GetComponent<GoogleMobileAdsDemoScript>();
+			GoogleMobileAdsDemoScript my_ads=go.GetComponent<GoogleMobileAdsDemoScript>();
 			// Both banners are hidden so none cover the mission screen.
-			of.HideBannerAds();
-			of.HideBannerAds_bottom();
+			my_ads.HideBannerAds();
+			my_ads.HideBannerAds_bottom();
 		}
 	}
 	/// <summary>

@@ -102,12 +102,12 @@ public class RunBullet : MonoBehaviour
     if(PlayerPrefs.GetInt("swapgun") == 1 && MyBulletmachine ==0)     
       {
         machine2.Play("Reload");  
-        StartCoroutine("m1a6");
+        StartCoroutine("m16delay");
       }
     if(PlayerPrefs.GetInt("swapgun") == 3 && MyBullet1 ==0)     
       {
         scarl.Play("Reload");  
-        StartCoroutine("sca");
+        StartCoroutine("scarldelay");
       }
  
      
@@ -313,12 +313,12 @@ public class RunBullet : MonoBehaviour
         yield return new WaitForSeconds(1f);
         MyBulletshotgun = GiveBullet;
     }
-    IEnumerator m1a6()
+    IEnumerator m16delay()
     {
         yield return new WaitForSeconds(1f);
         MyBulletmachine = 100;
     }
-    IEnumerator sca()
+    IEnumerator scarldelay()
     {
         yield return new WaitForSeconds(1f);
         MyBullet1 = 100;
@@ -372,11 +372,11 @@ public class RunBullet : MonoBehaviour
     /// <summary>
     /// Waits at least one frame, then keeps waiting until the given Animation stops.
     /// </summary>
-    IEnumerator WaitForAnimation(Animation scarl)
+    IEnumerator WaitForAnimation(Animation anim)
     {
         do
         {
             yield return null;
-        } while (scarl.isPlaying);
+        } while (anim.isPlaying);
     }
 }

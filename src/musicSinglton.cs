@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class musicSinglton : MonoBehaviour {
     private static musicSinglton instance;
-    public static float mudicval = 1f;
+    public static float musicval = 1f;
     public static musicSinglton Instance
     {
         get { return instance; }

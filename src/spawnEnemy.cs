@@ -926,9 +926,9 @@ public class spawnEnemy : MonoBehaviour {
 		// Enemy-tagged objects are gathered before Start spawns, so the new set is not in this
 		// array. Destroy takes effect at the end of the frame, so the old objects still exist
 		// while the new ones are placed.
-		GameObject[] numberOftents = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach (GameObject tanks in numberOftents) {
-			Destroy (tanks.gameObject);
+		GameObject[] allEnemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject current in allEnemies) {
+			Destroy (current.gameObject);
 		}
 		// Sets time back to normal speed. If it was scaled to 0, for example while paused, play
 		// would stay frozen after the restart without this.
@@ -948,9 +948,9 @@ public class spawnEnemy : MonoBehaviour {
 	/// scene are cleared before the new set spawns.
 	/// </summary>
 	public void restart1(){
-		GameObject[] numberOftents = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach (GameObject tanks in numberOftents) {
-			Destroy (tanks.gameObject);
+		GameObject[] allEnemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject current in allEnemies) {
+			Destroy (current.gameObject);
 		}
 		Time.timeScale = 1f;
 		levelfailed.active = false;
@@ -966,9 +966,9 @@ public class spawnEnemy : MonoBehaviour {
 	/// finished level rather than moving on.
 	/// </summary>
 	public void restart2(){
-		GameObject[] numberOftents = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach (GameObject tanks in numberOftents) {
-			Destroy (tanks.gameObject);
+		GameObject[] allEnemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject current in allEnemies) {
+			Destroy (current.gameObject);
 		}
 		Time.timeScale = 1f;
 		levelcomplite.active = false;

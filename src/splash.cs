@@ -212,12 +212,12 @@ public class splash : MonoBehaviour
 		GameObject go = GameObject.Find("Ads");
 		if (go)
 		{
-			GoogleMobileAdsDemoScript go1 = go.GetComponent<GoogleMobileAdsDemoScript>();
+			GoogleMobileAdsDemoScript my_ads = go.GetComponent<GoogleMobileAdsDemoScript>();
 
 
 			// Hiding first leaves only the bottom banner showing.
-			go1.HideBannerAds();
-			go1.showB_bottom();
+			my_ads.HideBannerAds();
+			my_ads.showB_bottom();
 		}
 
 
