@@ -20,7 +20,6 @@ public class Board : MonoBehaviour
 	public Canvas timegiven;
 	public Canvas healthcan;
 	public Canvas levelcomplet;
-	int i;
 
 	public static bool tim1;
 	public static bool health1;
@@ -122,12 +121,8 @@ public class Board : MonoBehaviour
 		miliseconds = 0;
 		GameObject go = GameObject.Find("Healthbar");
 		if(go) {
-			// This local hides the static field health1 of the same name. Only the bar's Image is
-			// changed here.
-			Image health1 = go.GetComponent<Image>();
-			
 			// A new mission starts with a full health bar.
-			health1.fillAmount = 1f;}
+			go.GetComponent<Image>().fillAmount = 1f;}
 	}
 	/// <summary>
 	/// Each frame this advances the timers, then checks time-out, then health, then the completion
@@ -232,8 +227,7 @@ public class Board : MonoBehaviour
 		// 15. For example, level 4 needs 8 kills, not 7. A "level" value outside 1..20 matches no
 		// case, so that mission never completes.
 		if (PlayerPrefs.GetInt ("map") == 1) {
-			i = PlayerPrefs.GetInt ("level");	
-			switch (i) {
+			switch (PlayerPrefs.GetInt ("level")) {
 
 			case 1: 
 				if (killenem > 5) {
@@ -674,9 +668,8 @@ public class Board : MonoBehaviour
 		}
 
 		if (PlayerPrefs.GetInt ("map") == 2) {
-			i = PlayerPrefs.GetInt ("level");	
 			
-			switch (i) {
+			switch (PlayerPrefs.GetInt ("level")) {
 				
 			case 1: 
 				if (killenem > 5) {
@@ -1101,9 +1094,8 @@ public class Board : MonoBehaviour
 		}
 
 		if (PlayerPrefs.GetInt ("map") == 3) {
-			i = PlayerPrefs.GetInt ("level");	
 			
-			switch (i) {
+			switch (PlayerPrefs.GetInt ("level")) {
 				
 			case 1: 
 				if (killenem > 5) {
@@ -1548,11 +1540,9 @@ public class Board : MonoBehaviour
 		Time.timeScale=1;
 		GameObject go = GameObject.Find("Healthbar");
 		if (go) {
-			Image health1 = go.GetComponent<Image> ();
-
 			// Image.fillAmount is clamped to 0..1, so the refill tops out at full. For example,
 			// 0.08 becomes 0.38, but 0.9 becomes 1.
-			health1.fillAmount += .3f;
+			go.GetComponent<Image> ().fillAmount += .3f;
 		}
 		// Marks the health refill as used, so the next drop to 0.1 or less fails the mission
 		// instead of offering again.

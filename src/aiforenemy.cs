@@ -41,12 +41,10 @@ public class aiforenemy : MonoBehaviour
         
 
         //มีอะไรขวางหรือเปล่า
-        Transform sider1 = transform;
-        Transform sider2 = transform;
         // Two forward rays run 7 units either side of centre. With ||, hit holds the right ray's
         // result if it hit, otherwise the left's. An obstacle latches the blocked state and turns
         // the enemy right until it is cleared.
-        if (Physics.Raycast(sider1.position + transform.right * 7, transform.forward, out hit, range) || Physics.Raycast(sider2.position - transform.right * 7, transform.forward, out hit, range))
+        if (Physics.Raycast(transform.position + transform.right * 7, transform.forward, out hit, range) || Physics.Raycast(transform.position - transform.right * 7, transform.forward, out hit, range))
         {
             if (hit.collider.gameObject.CompareTag("Obstacles"))
             {

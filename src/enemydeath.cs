@@ -29,7 +29,6 @@ public class enemydeath : MonoBehaviour {
 		}
 		void OnCollisionEnter (Collision col){
 				if (col.gameObject.tag == "playerbullet") {
-			GameObject gun = GameObject.FindWithTag("Player");
 			if(PlayerPrefs.GetInt("swapgun") == 2 || PlayerPrefs.GetInt("swapgun") == 4)
 			{
 				killed++;

@@ -10,19 +10,6 @@ public class level : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Last progress count read for map 1. It is refreshed from PlayerPrefs every frame and used
-	/// only inside Update.
-	/// </summary>
-	private int levelcomplited ;
-	/// <summary>
-	/// Last progress count read for map 2. It is refreshed every frame and used only inside Update.
-	/// </summary>
-	private int levelcomplited1 ;
-	/// <summary>
-	/// Last progress count read for map 3. It is refreshed every frame and used only inside Update.
-	/// </summary>
-	private int levelcomplited2 ;
-	/// <summary>
 	/// Buttons of the levels that start locked, ordered by level: level_bt[i] belongs to level i+2,
 	/// since level 1 is open from the start and has no entry. The unlock code assumes the same
 	/// order as lock_level.
@@ -69,13 +56,12 @@ public class level : MonoBehaviour {
 			
 			// PlayerPrefs.GetInt returns 0 when the key is missing. With no saved progress for
 			// this map, no case matches and nothing is unlocked here.
-			levelcomplited= PlayerPrefs.GetInt("levelcomplitedmap1");
 			 // The stored count N, the last level completed, unlocks the N levels after level 1:
 			 // indices 0 to N-1 of both arrays, levels 2 to N+1. For example, a stored 3 makes
 			 // level_bt[0], [1] and [2] (levels 2, 3 and 4) clickable and hides lock_level[0],
 			 // [1] and [2]. Any value with no case (0, a negative number or anything above 18)
 			 // changes nothing this frame.
-			 switch(levelcomplited){
+			 switch(PlayerPrefs.GetInt("levelcomplitedmap1")){
 			   // Each case sets both arrays for the same indices. A button turns clickable
 			   // together with its lock image going hidden, so what the player sees matches what
 			   // the button allows.
@@ -482,8 +468,7 @@ public class level : MonoBehaviour {
 			
 			// A missing key reads as 0, which matches no case below and leaves map 2's buttons
 			// untouched.
-			levelcomplited1= PlayerPrefs.GetInt("levelcomplitedmap2");
-			 switch(levelcomplited1){
+			 switch(PlayerPrefs.GetInt("levelcomplitedmap2")){
 			    case 1: 
 				level_bt[0].interactable=true;
 				lock_level[0].enabled = false;
@@ -875,9 +860,8 @@ public class level : MonoBehaviour {
 			
 			// A missing key reads as 0, which matches no case below and leaves map 3's buttons
 			// untouched.
-			levelcomplited2= PlayerPrefs.GetInt("levelcomplitedmap3");
 			
-			switch(levelcomplited2){
+			switch(PlayerPrefs.GetInt("levelcomplitedmap3")){
 			    case 1: 
 				level_bt[0].interactable=true;
 				lock_level[0].enabled = false;

@@ -8,14 +8,6 @@ using UnityEngine.UI;
 /// </summary>
 public class spawnEnemy : MonoBehaviour {
 
-	/// <summary>
-	/// Holds the level read in Start; it is only used to pick the spawn method.
-	/// </summary>
-	private int i;
-	/// <summary>
-	/// Holds the level just completed on map 1, read in next.
-	/// </summary>
-	private int j;
 	public Text lvltext;
 	public Canvas levelcomplite;
 	public Board brd;
@@ -48,8 +40,7 @@ public class spawnEnemy : MonoBehaviour {
 		lvltext.text = string.Empty+PlayerPrefs.GetInt ("level");
 		// Levels share spawn methods in pairs: 2-3, 4-5, 6-7, 8-9, 10-11, 12-13 and 14-15. Levels
 		// 16 through 20 all use level16. Any value outside 1 to 20 spawns nothing.
-		i = PlayerPrefs.GetInt("level");
-		switch(i)
+		switch(PlayerPrefs.GetInt("level"))
 		{
 		case 1:level1();
 			break;
@@ -265,9 +256,8 @@ public class spawnEnemy : MonoBehaviour {
 		// which stays at the highest level finished when an earlier one is replayed: level 4 sets
 		// level 5. A level of 0 or of 20 and above, or a map other than 1 to 3, matches no case, so
 		// nothing moves on and the complete panel stays shown.
-		j = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map")==1) {
-		switch (j)
+		switch (PlayerPrefs.GetInt("level"))
 		{
 		case 1:
 			// "level" has to be saved before Start runs, because Start reads it back from
@@ -486,9 +476,8 @@ public class spawnEnemy : MonoBehaviour {
 		}
 		}
 		// Same steps as the map 1 block.
-		int d = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map") == 2) {
-			switch (d)
+			switch (PlayerPrefs.GetInt("level"))
 		{
 		case 1:
 			PlayerPrefs.SetInt ("level", 2);
@@ -702,9 +691,8 @@ public class spawnEnemy : MonoBehaviour {
 		}
 		}
 		// Same steps as the map 1 block.
-		int c = PlayerPrefs.GetInt("level");
 		if (PlayerPrefs.GetInt("map")==3) {
-		switch (c)
+		switch (PlayerPrefs.GetInt("level"))
 		{
 		case 1:
 			PlayerPrefs.SetInt ("level", 2);
